@@ -1,0 +1,486 @@
+using System;
+using System.Linq;
+using System.Text;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace DSP_Battle
+{
+	public class UIProductEntry : ManualBehaviour
+	{
+		public override void _OnCreate()
+		{
+			this.sb1 = new StringBuilder();
+			this.sb2 = new StringBuilder();
+			this.productBuffer = new ComputeBuffer(60, 8);
+			this.material = this.statGraph.material;
+			this.material.SetBuffer("_Dataset", this.productBuffer);
+			try
+			{
+				this.favoriteBtn1.OnButtonClick += this.OnFavoriteButtonClick;
+				this.favoriteBtn2.OnButtonClick += this.OnFavoriteButtonClick;
+				this.favoriteBtn3.OnButtonClick += this.OnFavoriteButtonClick;
+			}
+			catch (Exception ex)
+			{
+				Debug.LogError(ex);
+			}
+		}
+
+		public override void _OnDestroy()
+		{
+			try
+			{
+				this.favoriteBtn1.OnButtonClick -= this.OnFavoriteButtonClick;
+				this.favoriteBtn2.OnButtonClick -= this.OnFavoriteButtonClick;
+				this.favoriteBtn3.OnButtonClick -= this.OnFavoriteButtonClick;
+			}
+			catch (Exception ex)
+			{
+				Debug.LogError(ex);
+			}
+			this.entryData = null;
+			if (this.productBuffer != null)
+			{
+				this.productBuffer.Release();
+				this.productBuffer = null;
+			}
+			this.itemIcon = null;
+			this.favoriteBtn1 = null;
+			this.favoriteBtn2 = null;
+			this.favoriteBtn3 = null;
+			this.itemName = null;
+			this.productLabel = null;
+			this.consumeLabel = null;
+			this.productText = null;
+			this.consumeText = null;
+			this.productUnitLabel = null;
+			this.consumeUnitLabel = null;
+			this.accumulatedText = null;
+			this.peakText = null;
+			this.statGraph = null;
+			this.rectTransform = null;
+			this.material = null;
+			this.sb1 = null;
+			this.sb2 = null;
+		}
+
+		public override bool _OnInit()
+		{
+			return true;
+		}
+
+		public override void _OnFree()
+		{
+		}
+
+		public override void _OnOpen()
+		{
+		}
+
+		public override void _OnClose()
+		{
+		}
+
+		public override void _OnUpdate()
+		{
+			int timeLevel = GameStatData.historyStepLevel;
+			if (GameMain.history.tutorial)
+			{
+				timeLevel = 0;
+			}
+			if ((timeLevel == 4 || timeLevel == 5) && this.lastTimeLevel != timeLevel && this.entryData.detail != null)
+			{
+				long peak = this.ComputePeak(this.entryData.detail);
+				GameStatData statData = GameMain.statistics.production.factoryStatPool[GameStatData.followFactoryId % GameMain.statistics.production.factoryStatPool.Length];
+				NetStatData netData = GameMain.statistics.production.factoryStatPool[GameStatData.followFactoryId % GameMain.statistics.production.factoryStatPool.Length].netData;
+				long num = netData[this.entryData.itemId];
+				if (num > peak)
+				{
+					num = peak;
+				}
+				long[] levelDetailData = statData.consumeRegister.levelDetailData;
+				long num2 = (levelDetailData == null) ? 0L : levelDetailData[this.entryData.itemId];
+				long num3 = num2;
+				int assembleTime = LDB.items.Select(this.entryData.itemId).prefabDesc.assemblerSpeed;
+				GameHistoryData history = GameMain.history;
+				if (num3 > (long)(10000f / (float)assembleTime * (history.solarEnergyLossRate * 0.9f + 0.1f) * (float)history.currentTech.GetTechPropertyConsume(907) * 60f))
+				{
+					num3 = (long)(10000f / (float)assembleTime * (history.solarEnergyLossRate * 0.9f + 0.1f) * (float)history.currentTech.GetTechPropertyConsume(907) * 60f);
+				}
+				levelDetailData = statData.productRegister.levelDetailData;
+				long num4 = (levelDetailData == null) ? 0L : levelDetailData[this.entryData.itemId];
+				num4 *= (long)timeLevel;
+				num *= (long)timeLevel;
+				double num5 = 0.0;
+				int num6 = 0;
+				if (peak <= 0L)
+				{
+					this.material.SetFloat("_Divisor", 1f);
+				}
+				else
+				{
+					this.lvDivisors = new double[]
+					{
+						1.0,
+						10.0,
+						60.0,
+						600.0,
+						2000.0,
+						6000.0
+					};
+					long val = Math.Max(Math.Max(this.entryData.production, this.entryData.consumption), peak);
+					if (timeLevel == 5)
+					{
+						num5 = this.lvDivisors[3];
+						num6 = 3;
+					}
+					else if (timeLevel == 4)
+					{
+						for (int i = 2; i >= 0; i--)
+						{
+							if ((double)val <= this.lvDivisors[i] * 30000.0)
+							{
+								num5 = this.lvDivisors[i + 3];
+								num6 = i + 3;
+								break;
+							}
+							num5 = this.lvDivisors[i];
+							num6 = i;
+						}
+					}
+					this.material.SetFloat("_Divisor", (float)num5);
+					this.ShowInText(num6);
+				}
+				double num7 = 60.0 / num5;
+				int num8 = (int)(num4 / 10L);
+				int num9 = (int)(num2 / 10L);
+				this.productText.color = ((num4 == 0L) ? this.zeroColor : this.productColor);
+				this.productText.text = this.ToLevelString((double)num4, num6);
+				this.productText.SetAllDirty();
+				this.productText.cachedTextGenerator.Invalidate();
+				this.consumeText.color = ((num2 == 0L) ? this.zeroColor : this.consumeColor);
+				this.consumeText.text = this.ToLevelString((double)num2, num6);
+				this.consumeText.SetAllDirty();
+				this.consumeText.cachedTextGenerator.Invalidate();
+				this.accumulatedText.text = StatisticsWindow.ShortenNumber(num);
+				this.accumulatedText.SetAllDirty();
+				this.accumulatedText.cachedTextGenerator.Invalidate();
+                this.peakText.text = "/" + StatisticsWindow.ShortenNumber(peak);
+				this.peakText.SetAllDirty();
+				this.peakText.cachedTextGenerator.Invalidate();
+				double num10 = 0.01;
+				for (int j = 0; j < 10; j++)
+				{
+					Graphics.DrawMesh(this.productionStatWindow.graphMesh, Vector3.zero, Quaternion.identity, this.productionStatWindow.gridMaterials[j], this.productionStatWindow.uiCamera.cullingMask, this.productionStatWindow.uiCamera, 0, this.productionStatWindow.gridMPB[j], false, false);
+					if ((timeLevel == 5 || timeLevel == 4) && this.material != null)
+					{
+						for (int k = 0; k < 10; k++)
+						{
+							this.productBuffer.SetData<long>(this.entryData.detail, 10 * k, 60 * k, 60);
+						}
+						this.material.SetVector("_Params", new Vector4((float)this.entryData.favoriteMask / 4f, 1f, 0f, 0f));
+						Graphics.DrawMesh(this.productionStatWindow.graphMesh, Vector3.zero, Quaternion.identity, this.material, this.productionStatWindow.uiCamera.cullingMask, this.productionStatWindow.uiCamera, 0, null, false, false);
+						num10 = 1.0;
+					}
+				}
+				this.lastTimeLevel = timeLevel;
+				if (num10 > 0.005)
+				{
+					try
+					{
+						if (!this.entryData.detail.Any((long d) => d > 0))
+						{
+							return;
+						}
+						RenderTexture temporary = RenderTexture.GetTemporary(1, 60, 0, RenderTextureFormat.ARGB64);
+						RenderTexture targetTexture = this.productionStatWindow.uiCamera.targetTexture;
+						this.productionStatWindow.uiCamera.targetTexture = temporary;
+						RectTransform rectTransform = this.productionStatWindow.rectTransform;
+						rectTransform.pivot = new Vector2(1f, 0f);
+						RectTransform rectTransform2 = rectTransform;
+						Rect rect = this.productionStatWindow.rectTransform.rect;
+						double num11 = (double)rect.yMax;
+						Rect rect2 = this.productionStatWindow.rectTransform.rect;
+						rectTransform2.sizeDelta = new Vector2(0f, (float)(num11 + (double)rect2.height * num5 * 0.02));
+						this.productionStatWindow.uiCamera.Render();
+						this.productionStatWindow.uiCamera.targetTexture = targetTexture;
+						rect = this.productionStatWindow.rectTransform.rect;
+						double num12 = (double)rect.yMax;
+						Rect rect3 = this.productionStatWindow.rectTransform.rect;
+						rectTransform.sizeDelta = new Vector2(0f, (float)(num12 + (double)rect3.height * num5 * 0.02));
+						RenderTexture active = RenderTexture.active;
+						RenderTexture.active = temporary;
+						if (this.statGraph.texture != null)
+						{
+							UnityEngine.Object.Destroy(this.statGraph.texture);
+						}
+						this.statGraph.texture = new Texture2D(1, 60, TextureFormat.ARGB32, false, false)
+						{
+							hideFlags = HideFlags.HideAndDontSave
+						};
+						((Texture2D)this.statGraph.texture).ReadPixels(new Rect(0f, 0f, 1f, 60f), 0, 0);
+						Color32[] pixels = ((Texture2D)this.statGraph.texture).GetPixels32();
+						for (int l = 0; l < 59; l++)
+						{
+							Color32 color = pixels[l];
+							  color.a = (byte)Mathf.Min(255, (int)color.a + 255 + (int)(num10 * 255.0));
+							pixels[l] = color;
+						}
+						((Texture2D)this.statGraph.texture).SetPixels32(pixels);
+						((Texture2D)this.statGraph.texture).Apply();
+						RenderTexture.active = active;
+						RenderTexture.ReleaseTemporary(temporary);
+					}
+					catch (Exception ex)
+					{
+						Debug.LogError(ex);
+					}
+				}
+				if (num10 < 0.5)
+				{
+					this.material.SetFloat("_Divisor", 1E-06f);
+				}
+				this.FavoriteButtonHighlighted();
+				NotificationWindow.NotificationData[] array = this.productionStatWindow.notificationWindow.notificationDatas;
+				int itemId = this.entryData.itemId;
+				NotificationWindow.NotificationData notificationData = array[(itemId == 0) ? (this.productionStatWindow.notificationWindow.notificationDatas.Length - 1) : (itemId - 1)];
+				int num13 = 0;
+				int num14 = 0;
+				string text = "";
+				string content = "";
+				if (notificationData != null && notificationData.active)
+				{
+					UniverseSimulatorLink.Instance.GetEvalResult(UniverseSimulatorLink.getPrivateInstanceField<GameStatData>(typeof(GameStatData), ((NotificationUnit)notificationData.triggers[num13]).detail, "statData"), itemId, out float score, out LimitedOrInsufficient issue);
+					if (score <= 0f)
+					{
+						num13 = (int)Mathf.Min((float)((int)Math.Log10((double)(-(double)score)) + 3), (float)(notificationData.alertIndicators.Length - 1));
+					}
+					else
+					{
+						if (score >= 1f)
+						{
+							num13 = 4;
+						}
+						if (score >= 1.05f)
+						{
+							num13 = 5;
+						}
+						score *= 0.6f;
+						score = 1f - 1f / (1f + 10f * score + 90f * score * score + 729f * score * score * score);
+						num13 = Mathf.Min((int)(score * 100f), 97);
+					}
+
+					UniverseSimulatorLink.Insufficient insufficient = issue as UniverseSimulatorLink.Insufficient;
+					if (insufficient != null)
+					{
+						num14 = 2;
+						UniverseSimulatorLink.MaxReduction maxReduction = insufficient.MaxReducible();
+						if (maxReduction != null)
+						{
+							content = maxReduction.ToString();
+						}
+					}
+					else
+					{
+						UniverseSimulatorLink.Limited limited = issue as UniverseSimulatorLink.Limited;
+						if (limited != null)
+						{
+							num14 = 1;
+							UniverseSimulatorLink.MaxReduction maxReduction = limited.MaxReducible();
+							if (maxReduction != null)
+							{
+								content = maxReduction.ToString();
+							}
+						}
+					}
+				}
+				if (notificationData == null)
+				{
+					return;
+				}
+				for (int m = 0; m < notificationData.alertIndicators.Length; m++)
+				{
+					if (m == num13)
+					{
+						notificationData.alertIndicators[m].gameObject.SetActive(true);
+					}
+					else
+					{
+						notificationData.alertIndicators[m].gameObject.SetActive(false);
+					}
+				}
+				UI.UIUtils.ToolTipText((IToolTipData)notificationData.tooltips[num14], content);
+			}
+		}
+
+		public long ComputePeak(long[] detail)
+		{
+			if (this.entryData.detail == null)
+			{
+				return 0L;
+			}
+			long num = 0L;
+			for (int i = 1; i < 60; i++)
+			{
+				num += detail[i] * 3L * 360L;
+			}
+			long num2 = num / 179L + 1L;
+			long num3 = 0L;
+			for (int j = 1; j < 60; j++)
+			{
+				num3 = Math.Max((long)(detail[j] * 360.0), num3);
+			}
+			return Math.Max(num3, num2);
+		}
+
+		public void ShowInText(int level)
+		{
+		}
+
+		public string ToLevelString(double value, int level)
+		{
+			string format;
+			int num;
+			if (level < 3)
+			{
+				format = "F1";
+				num = 10;
+			}
+			else if (level < 5)
+			{
+				format = "F1";
+				num = 600;
+			}
+			else
+			{
+				format = "F2";
+				num = 60000;
+			}
+			if (value >= (double)num)
+			{
+				object arg = "{0:N0}K".Format(Math.Floor(value * 0.001), Array.Empty<object>());
+				return "{0}".Format((2 - level == 0) ? arg : value.ToString(format), Array.Empty<object>());
+			}
+			if (value >= (double)(num / 10))
+			{
+				return Math.Floor(value).ToString(format);
+			}
+			return Math.Floor(value * 10.0).ToString(format);
+		}
+
+		public void OnFavoriteButtonClick(int _data)
+		{
+			if (this.entryData != null)
+			{
+				this.entryData.favoriteMask ^= _data;
+			}
+		}
+
+		public void FavoriteButtonHighlighted()
+		{
+			if (this.entryData == null)
+			{
+				this.favoriteBtn1.highlighted = false;
+				this.favoriteBtn2.highlighted = false;
+				this.favoriteBtn3.highlighted = false;
+				return;
+			}
+			this.favoriteBtn1.highlighted = ((this.entryData.favoriteMask & 1) == 1);
+			this.favoriteBtn2.highlighted = ((this.entryData.favoriteMask & 2) == 2);
+			this.favoriteBtn3.highlighted = ((this.entryData.favoriteMask & 4) == 4);
+		}
+
+		public void SetTrans()
+		{
+			if (this.rectTransform != null)
+			{
+				int num = this.index % 2;
+				int num2 = this.index / 2 % 2;
+				int num3 = this.index / 4;
+				this.rectTransform.localPosition = new Vector2((float)(1225 * num + 65), (float)(num3 * 305 - num2 * 150));
+			}
+		}
+		public UIProductEntryData entryData;
+
+		[SerializeField]
+		public Image itemIcon;
+
+		[SerializeField]
+		public UIButton favoriteBtn1;
+
+		[SerializeField]
+		public UIButton favoriteBtn2;
+
+		[SerializeField]
+		public UIButton favoriteBtn3;
+
+		[SerializeField]
+		public Text itemName;
+
+		[SerializeField]
+		public Text productLabel;
+
+		[SerializeField]
+		public Text consumeLabel;
+
+		[SerializeField]
+		public Text productText;
+
+		[SerializeField]
+		public Text consumeText;
+
+		[SerializeField]
+		public Text productUnitLabel;
+
+		[SerializeField]
+		public Text consumeUnitLabel;
+
+		[SerializeField]
+		public Text accumulatedText;
+
+		[SerializeField]
+		public Text peakText;
+
+		public RawImage statGraph;
+
+		[SerializeField]
+		public Color zeroColor;
+
+		[SerializeField]
+		public Color productColor;
+
+		[SerializeField]
+		public Color consumeColor;
+
+		[SerializeField]
+		public RectTransform rectTransform;
+
+		[SerializeField]
+		public UIStatisticsWindow productionStatWindow;
+
+		public int index;
+
+		public double[] lvDivisors;
+
+		public StringBuilder sb1;
+
+		public StringBuilder sb2;
+
+		public ComputeBuffer productBuffer;
+
+		public Material material;
+
+		public int lastTimeLevel;
+
+		public const double LEVEL_1_DIVISOR = 1.0;
+
+		public const double LEVEL_2_DIVISOR = 10.0;
+
+		public const double LEVEL_3_DIVISOR = 60.0;
+
+		public const double LEVEL_4_DIVISOR = 600.0;
+
+		public const double LEVEL_5_DIVISOR = 6000.0;
+	}
+}

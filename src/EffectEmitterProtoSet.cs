@@ -1,0 +1,44 @@
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.Serialization;
+
+public class EffectEmitterProtoSet : ProtoSet<EffectEmitterProto>
+{
+    public override void OnAfterDeserialize()
+    {
+        // An empty or missing dataArray leaves nameIndices untouched.
+        if (this.dataArray == null || this.dataArray.Length == 0)
+        {
+            return;
+        }
+        this.nameIndices = new Dictionary<string, int>();
+        for (int i = 0; i < this.dataArray.Length; i++)
+        {
+            // With duplicate names the first entry's index wins.
+            if (!this.nameIndices.ContainsKey(this.dataArray[i].Name))
+            {
+                this.nameIndices.Add(this.dataArray[i].Name, i);
+            }
+        }
+    }
+
+    public Dictionary<string, int> nameIndices;
+
+    public EffectEmitterProto this[string str]
+    {
+        // Returns null before the index is built or when the name is unknown.
+        get
+        {
+            if (this.nameIndices == null)
+            {
+                return null;
+            }
+            int key;
+            if (!this.nameIndices.TryGetValue(str, out key))
+            {
+                return null;
+            }
+            return this.dataArray[key];
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class TestMechaCubeGen : MonoBehaviour
+{
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	public void Start()
+	{
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	public void Update()
+	{
+	}
+}

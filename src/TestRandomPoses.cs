@@ -1,0 +1,39 @@
+using UnityEngine;
+
+public class TestRandomPoses : MonoBehaviour
+{
+	public global::System.Collections.Generic.List<VectorLF3> points;
+
+	public global::System.Collections.Generic.List<VectorLF3> drunk;
+
+	public int targetCnt;
+
+	public int maxCnt;
+
+	public double minDist;
+
+	public double minStepLength;
+
+	public double maxStepLength;
+
+	public double drunkRandom;
+
+	public double flatten;
+
+	public void Start()
+	{
+	}
+
+	public void Update()
+	{
+	}
+
+	public void RandomPoses(int seed)
+	{
+	}
+
+	public bool CheckCollision(global::System.Collections.Generic.List<VectorLF3> pts, VectorLF3 pt, double min_dist)
+	{
+		return default(bool);
+	}
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class TestRenderCubemap : MonoBehaviour
+{
+	public Camera cam;
+
+	public bool render;
+
+	public void Start()
+	{
+	}
+
+	public void Update()
+	{
+	}
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class TestResetTerrain : MonoBehaviour
+{
+	public bool resetTerrain;
+
+	public void Start()
+	{
+	}
+
+	public void Update()
+	{
+	}
+}

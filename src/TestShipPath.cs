@@ -1,0 +1,36 @@
+using UnityEngine;
+
+public class TestShipPath : MonoBehaviour
+{
+	public Transform planetA;
+
+	public Transform planetB;
+
+	public Transform dockA;
+
+	public Transform dockB;
+
+	public double liftAmount;
+
+	public double t;
+
+	public double dir;
+
+	public double prepareA;
+
+	public double prepareB;
+
+	public double blendLength;
+
+	public VectorLF3 outWOfsAN;
+
+	public VectorLF3 outWOfsBN;
+
+	public void Start()
+	{
+	}
+
+	public void LateUpdate()
+	{
+	}
+}
