@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 public class DSPGame : MonoBehaviour
@@ -18,6 +19,10 @@ public class DSPGame : MonoBehaviour
 	public static PropertySystem propertySystem;
 
 	public static GameDesc GameDesc;
+
+	public static Dictionary<string, GameDesc> GameDescMap;
+
+	public static GameInstanceRawData gameInstanceRawData = new GameInstanceRawData();
 
 	public static string LoadFile;
 

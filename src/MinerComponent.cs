@@ -135,4 +135,11 @@ public struct MinerComponent
     {
         throw null;
     }
+
+    public int storageIndex;
+
+    public void QueryGroundVeins()
+    {
+        throw new System.NotImplementedException();
+    }
 }

@@ -71,4 +71,8 @@ public struct PowerConsumerComponent
     public long workEnergyPerTick;
 
     public long idleEnergyPerTick;
+
+    public int idleCursor;
+
+    public int workCenterId;
 }

@@ -57,4 +57,9 @@ public struct PowerExchangerComponent
 	public const float transitionPerTick = 0.00557f;
 
 	public const int maxCount = 20;
+
+	public void SetEmptyTarget(int itemId, int itemCount)
+	{
+		throw new System.NotImplementedException();
+	}
 }

@@ -75,4 +75,16 @@ public struct PowerGeneratorComponent
 	public const int BOOST_SCALE = 100;
 
 	public const float kMaxProductCount = 20f;
+
+	public bool alarmSwitch;
+
+	public void SetEmptyFuel(int itemId, int itemCount, int itemInc)
+	{
+		throw new System.NotImplementedException();
+	}
+
+	public void ThrowInFuel(int itemId, int count, out int a, out int b)
+	{
+		throw new System.NotImplementedException();
+	}
 }

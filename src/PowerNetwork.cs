@@ -35,4 +35,8 @@ public class PowerNetwork
     /// locking for concurrent writes.
     /// </summary>
     public static Dictionary<int, int> _loading_tmp;
+
+    public PowerGenerationStat statistics;
+
+    public PowerGenerationStat candidateStat;
 }

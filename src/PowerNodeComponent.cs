@@ -21,4 +21,6 @@ public struct PowerNodeComponent
 	public float connectDistance;
 
 	public float coverRadius;
+
+	public long energy;
 }

@@ -15,6 +15,8 @@ public class ProtoSet<T> : ProtoTable, ISerializationCallbackReceiver where T : 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public override void Init(int length)
 	{
+		dataArray = new T[length];
+		dataIndices = new Dictionary<int, int>();
 	}
 
 	/// <summary>
@@ -25,11 +27,12 @@ public class ProtoSet<T> : ProtoTable, ISerializationCallbackReceiver where T : 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		get
 		{
-			return null;
+			return dataArray[index];
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		set
 		{
+			dataArray[index] = (T)value;
 		}
 	}
 
@@ -38,7 +41,7 @@ public class ProtoSet<T> : ProtoTable, ISerializationCallbackReceiver where T : 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		get
 		{
-			return 0;
+			return (dataArray == null) ? 0 : dataArray.Length;
 		}
 	}
 
@@ -53,18 +56,31 @@ public class ProtoSet<T> : ProtoTable, ISerializationCallbackReceiver where T : 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public virtual void OnAfterDeserialize()
 	{
+		dataIndices = new Dictionary<int, int>();
+		if (dataArray == null)
+		{
+			return;
+		}
+		for (int i = 0; i < dataArray.Length; i++)
+		{
+			dataIndices[dataArray[i].ID] = i;
+		}
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public T Select(int id)
 	{
-		return null;
+		if (dataIndices == null || !dataIndices.TryGetValue(id, out int index))
+		{
+			return null;
+		}
+		return dataArray[index];
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public bool Exist(int id)
 	{
-        return false;
+		return dataIndices != null && dataIndices.ContainsKey(id);
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]

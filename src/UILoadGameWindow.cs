@@ -292,7 +292,7 @@ public class UILoadGameWindow : ManualBehaviour
 			this.loadWithSandboxTools = true;
 		}
 		UIGame.loadSandboxTools = this.loadWithSandboxTools;
-		UIGalaxySelect.isMenuDemo = false;
+		DSPGame.IsMenuDemo = false;
 		UIRoot.instance.OnGameSaveLoadConfirmed(this.selected.file);
 	}
 

@@ -154,11 +154,11 @@ public class UIMechaWindow : ManualBehaviour
 			this.totalFuelText.text = this.totalFuelStr.ToString();
 			this.totalFuelText.color = ((num3 > 0L) ? this.normalTextColor : this.redTextColor);
 			this.fuelGrid.serviceType = EStorageServiceType.Advanced;
-			this.fuelGrid.storageComponent.currentPriorityEntrance = EPriorityEntrance.Mecha_FuelCells;
-			this.fuelGrid.Refresh();
+			this.fuelGrid.storage.currentPriorityEntrance = EPriorityEntrance.Mecha_FuelCells;
+			this.fuelGrid.OnStorageDataChanged();
 			this.warpGrid.serviceType = EStorageServiceType.Advanced;
-			this.warpGrid.storageComponent.currentPriorityEntrance = EPriorityEntrance.Mecha_WarpStorage;
-			this.warpGrid.Refresh();
+			this.warpGrid.storage.currentPriorityEntrance = EPriorityEntrance.Mecha_WarpStorage;
+			this.warpGrid.OnStorageDataChanged();
 			if (VFInput.windowMoveKeyDown)
 			{
 				Player mainPlayer2 = GameMain.mainPlayer;

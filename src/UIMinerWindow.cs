@@ -113,7 +113,7 @@ public class UIMinerWindow : ManualBehaviour
 			}
 			else
 			{
-				this.productIcon.sprite = this.productIconButton.highlighted.icon;
+				this.productIcon.sprite = this.productIconButton.highlightedIcon;
 				this.productIcon.color = new Color(1f, 1f, 1f, 0.36f);
 				this.productCountText.text = "-";
 			}
@@ -123,16 +123,16 @@ public class UIMinerWindow : ManualBehaviour
 		else
 		{
 			this.productIcon.enabled = false;
-			this.productIcon.sprite = this.productIconButton.highlighted.icon;
+			this.productIcon.sprite = this.productIconButton.highlightedIcon;
 			this.productIcon.color = new Color(1f, 1f, 1f, 0.36f);
 			this.productCountText.text = "-";
 			this.progressCircle.fillAmount = 0f;
 		}
 		this.playerInventory.SetForceRefresh();
 		this.playerInventory.serviceType = EStorageServiceType.Advanced;
-		this.playerInventory.storageComponent = this.player.package;
+		this.playerInventory.storage = this.player.package;
 		this.playerInventory.isPlayerPackage = true;
-		this.playerInventory.Refresh();
+		this.playerInventory.OnStorageDataChanged();
 	}
 
 	public void OnProductIconClick()

@@ -8,7 +8,7 @@ public class UIMonitorWindow : ManualBehaviour
 {
 	public override void _OnCreate()
 	{
-		GameMain.player.onGenericDataChanged += this.RefreshMonitorWindow;
+		GameMain.mainPlayer.onGenericDataChanged += this.RefreshMonitorWindow;
 		this.updateTimestamp = 0L;
 		this.operatorCombo.Init(1, UIOption.comparisonStateTexts, delegate(int _index)
 		{
@@ -17,7 +17,7 @@ public class UIMonitorWindow : ManualBehaviour
 
 	public override void _OnDestroy()
 	{
-		GameMain.player.onGenericDataChanged -= this.RefreshMonitorWindow;
+		GameMain.mainPlayer.onGenericDataChanged -= this.RefreshMonitorWindow;
 	}
 
 	public override bool _OnInit()

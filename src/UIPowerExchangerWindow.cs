@@ -124,11 +124,11 @@ using UnityEngine.UI;
 		}
 		public void OnPlayerIntendToTransferItems(int _itemId, int _itemCount, int _itemInc)
 		{
-			this.powerSystem.exchangerPool[this.powerSystem.consumerPool[this.exchangerId].workCenterId].SetEmptyTarget(_itemId, _itemCount);
+			this.powerSystem.excPool[this.powerSystem.consumerPool[this.exchangerId].workCenterId].SetEmptyTarget(_itemId, _itemCount);
 		}
 		public void OnModeButtonClick(int targetState)
 		{
-			ref PowerExchangerComponent powerExchangerComponent = ref this.powerSystem.exchangerPool[this.powerSystem.consumerPool[this.exchangerId].workCenterId];
+			ref PowerExchangerComponent powerExchangerComponent = ref this.powerSystem.excPool[this.powerSystem.consumerPool[this.exchangerId].workCenterId];
 			if (powerExchangerComponent.state == targetState)
 			{
 				powerExchangerComponent.state = 0;

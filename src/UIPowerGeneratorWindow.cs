@@ -108,7 +108,7 @@ using UnityEngine.UI;
 			this.needInventory = true;
 			this.group4_gammainfo.gameObject.SetActiveFast(this.powerSystem.genPool[this.generatorId].gamma);
 			this.productButton.gameObject.SetActive(true);
-			this.group5_product.gameObject.SetActiveFast(this.powerSystem.genPool[this.generatorId].productRequire);
+			this.group5_product.gameObject.SetActiveFast(this.powerSystem.genPool[this.generatorId].productive);
 		}
 
 		public void OnFuelButtonClick()

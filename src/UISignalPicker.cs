@@ -75,7 +75,7 @@ public class UISignalPicker : ManualBehaviour
 	public bool mouseInBox;
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	public static void Popup(Vector2 pos, Action<int> _onReturn)
+	public static void Popup(Vector2 pos, Func<int, bool> _filter, Func<int, bool> _onReturn)
 	{
 	}
 

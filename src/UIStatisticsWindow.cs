@@ -1,4 +1,5 @@
 using System;
+using DSP_Battle;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -192,6 +193,24 @@ public class UIStatisticsWindow : ManualBehaviour
 
 	[SerializeField]
 	public UIPropertyWindow propertyPanelUI;
+
+	[SerializeField]
+	public NotificationWindow notificationWindow;
+
+	[SerializeField]
+	public Camera uiCamera;
+
+	[SerializeField]
+	public Mesh graphMesh;
+
+	[SerializeField]
+	public Material[] gridMaterials;
+
+	[SerializeField]
+	public MaterialPropertyBlock[] gridMPB;
+
+	[SerializeField]
+	public RectTransform rectTransform;
 
 	public UIComboBox timeBox;
 

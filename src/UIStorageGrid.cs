@@ -96,6 +96,10 @@ public class UIStorageGrid : ManualBehaviour
 
 	public bool multiSplit;
 
+	public EStorageServiceType serviceType;
+
+	public bool isPlayerPackage;
+
 	public RectTransform tipRectTrans
 	{
 		get
@@ -345,6 +349,14 @@ public class UIStorageGrid : ManualBehaviour
 		int num = index % colCount;
 		int num2 = index / colCount;
 		numTexts[index].rectTransform.anchoredPosition = new Vector3(50 * num, -50 * num2 + textYOffset);
+	}
+
+	/// <summary>
+	/// Makes the next OnStorageDataChanged rebuild the grid as if the storage size had changed.
+	/// </summary>
+	public void SetForceRefresh()
+	{
+		numbers = null;
 	}
 
 	public void OnStorageDataChanged()

@@ -1,0 +1,4 @@
+public class ConstructionSystem
+{
+	public float droneMovement;
+}

@@ -1,0 +1,4 @@
+public class DefenseSystem
+{
+	public bool defenseEnabled;
+}

@@ -1,0 +1,4 @@
+public class DeliveryPackage
+{
+	public int itemId;
+}

@@ -1,0 +1,5 @@
+public enum EMinerType
+{
+	None,
+	Regular
+}

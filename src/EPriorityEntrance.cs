@@ -1,0 +1,5 @@
+public enum EPriorityEntrance
+{
+	Mecha_FuelCells,
+	Mecha_WarpStorage
+}

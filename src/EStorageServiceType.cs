@@ -1,0 +1,5 @@
+public enum EStorageServiceType
+{
+	Default,
+	Advanced
+}

@@ -1,0 +1,4 @@
+public class EnemySystem
+{
+	public int multipleAmount;
+}

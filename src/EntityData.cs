@@ -1,0 +1,4 @@
+public struct EntityData
+{
+	public int powerConId;
+}

@@ -1,0 +1,4 @@
+public class FactoryStorage
+{
+	public StorageComponent[] storagePool;
+}

@@ -1,0 +1,6 @@
+namespace ABN
+{
+	public class GameAbnormalityData_0925
+	{
+	}
+}

@@ -1,0 +1,4 @@
+public class GameInstanceRawData
+{
+	public int propertyEx0;
+}

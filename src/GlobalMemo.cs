@@ -1,0 +1,6 @@
+using System.Collections.Generic;
+
+public class GlobalMemo
+{
+	public Dictionary<int, string> translatedStarNames = new Dictionary<int, string>();
+}

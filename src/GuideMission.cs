@@ -1,0 +1,4 @@
+public static class GuideMission
+{
+	public static bool allowLoadSandBox;
+}

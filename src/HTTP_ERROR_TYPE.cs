@@ -1,0 +1,6 @@
+namespace DSPWeb
+{
+	public enum HTTP_ERROR_TYPE
+	{
+	}
+}

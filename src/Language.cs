@@ -1,0 +1,6 @@
+public enum Language
+{
+	zhCN,
+	enUS,
+	frFR
+}

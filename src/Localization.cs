@@ -1,0 +1,4 @@
+public static class Localization
+{
+	public static Language language;
+}

@@ -1,0 +1,12 @@
+public class NetStatData
+{
+	public long[] itemNet;
+
+	public long this[int itemId]
+	{
+		get
+		{
+			return itemNet[itemId];
+		}
+	}
+}

@@ -1,0 +1,4 @@
+public class NotificationUnit
+{
+	public object detail;
+}

@@ -1,0 +1,4 @@
+public class PlanetConfig
+{
+	public string displayName;
+}

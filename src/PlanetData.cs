@@ -1,0 +1,6 @@
+public class PlanetData
+{
+	public StarData star;
+
+	public string displayName;
+}

@@ -1,0 +1,6 @@
+public class PlayerAction_Inspect
+{
+	public SelectionLogic selectionLogic;
+
+	public int stageCursor;
+}

@@ -1,0 +1,4 @@
+public class PlayerController
+{
+	public PlayerAction_Inspect actionInspect;
+}

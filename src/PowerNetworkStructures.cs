@@ -1,0 +1,6 @@
+public class PowerNetworkStructures
+{
+	public class Node
+	{
+	}
+}

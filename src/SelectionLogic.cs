@@ -1,0 +1,4 @@
+public class SelectionLogic
+{
+	public object selection;
+}

@@ -1,0 +1,4 @@
+public class StarData
+{
+	public int id;
+}

@@ -1,0 +1,4 @@
+public class StatRegister
+{
+	public long[] levelDetailData;
+}

@@ -1,0 +1,7 @@
+public static class StatisticsWindow
+{
+	public static string ShortenNumber(long n)
+	{
+		throw new System.NotImplementedException();
+	}
+}

@@ -1,0 +1,6 @@
+namespace NGPT
+{
+	public class TweenGraphicColor
+	{
+	}
+}

@@ -1,0 +1,6 @@
+public class UIGame
+{
+	public static bool loadSandboxTools;
+
+	public ManualBehaviour mechaArmorWindow;
+}

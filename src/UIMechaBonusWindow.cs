@@ -1,0 +1,4 @@
+public static class UIMechaBonusWindow
+{
+	public static string tipObjectiveKey = "mecha-bonus-tip";
+}

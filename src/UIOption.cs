@@ -1,0 +1,4 @@
+public static class UIOption
+{
+	public static string[] comparisonStateTexts = new string[] { "=", "≠", ">", "≥", "<", "≤" };
+}

@@ -1,0 +1,4 @@
+public class UISpeakerPanel : ManualBehaviour
+{
+	public int powerEntryId;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class UIToggle : MonoBehaviour
+{
+	public bool isOn;
+}

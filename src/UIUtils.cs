@@ -1,0 +1,10 @@
+namespace UI
+{
+	public static class UIUtils
+	{
+		public static void ToolTipText(IToolTipData data, string content)
+		{
+			throw new System.NotImplementedException();
+		}
+	}
+}

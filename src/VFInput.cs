@@ -1,0 +1,4 @@
+public static class VFInput
+{
+	public static bool windowMoveKeyDown;
+}

@@ -1,0 +1,4 @@
+public static class VFPreloader
+{
+	public static bool isStateRefreshed;
+}

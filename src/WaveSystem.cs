@@ -1,0 +1,6 @@
+public class WaveSystem
+{
+	public int multipleAmount;
+
+	public float multipleScale;
+}

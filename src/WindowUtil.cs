@@ -1,0 +1,7 @@
+public static class WindowUtil
+{
+	public static void CloseAllBSMWindows()
+	{
+		throw new System.NotImplementedException();
+	}
+}
