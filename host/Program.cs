@@ -12,11 +12,53 @@ public static class Program
 	{
 		Setup.LoadTables();
 		Setup.NewGame();
+		StorageWindow();
+		StatisticsWindow();
+		LoadGameWindow();
+		MechaWindow();
+		MinerWindow();
+		MonitorWindow();
+		PowerWindows();
 	}
 
 	static void Show(string title, Component window)
 	{
 		Console.WriteLine("== " + title);
 		Console.Write(Scene.Print(window));
+	}
+
+	// Storage window and grid.
+	static void StorageWindow()
+	{
+	}
+
+	// Statistics window.
+	static void StatisticsWindow()
+	{
+	}
+
+	// Load game window.
+	static void LoadGameWindow()
+	{
+	}
+
+	// Mecha window and sand panel.
+	static void MechaWindow()
+	{
+	}
+
+	// Miner window.
+	static void MinerWindow()
+	{
+	}
+
+	// Monitor window.
+	static void MonitorWindow()
+	{
+	}
+
+	// Power exchanger, generator and node windows, with the network description.
+	static void PowerWindows()
+	{
 	}
 }
