@@ -31,7 +31,7 @@ public static class Scene
 		{
 			return gameObject.transform;
 		}
-		Component component = (Component)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(gameObject, null);
+		Component component = gameObject.AddComponent(type);
 		if (depth < 3)
 		{
 			Fill(component, depth);

@@ -313,7 +313,7 @@ namespace UnityEngine
 			return (T)AddComponent(typeof(T));
 		}
 
-		internal Component AddComponent(Type type)
+		public Component AddComponent(Type type)
 		{
 			Component component = (Component)Activator.CreateInstance(type, true);
 			Attach(component);
