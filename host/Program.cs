@@ -45,6 +45,43 @@ public static class Program
 	// Mecha window and sand panel.
 	static void MechaWindow()
 	{
+		ManualBehaviour armorWindow = Scene.Build<ManualBehaviour>();
+		armorWindow.gameObject.name = "mechaArmorWindow";
+		armorWindow._Init(null);
+		armorWindow.gameObject.SetActive(false);
+		UIRoot.instance = UIRoot.instance ?? new UIRoot();
+		UIRoot.instance.uiGame = new UIGame { mechaArmorWindow = armorWindow };
+		UIMechaWindow window = Scene.Build<UIMechaWindow>();
+		foreach (UIStorageGrid grid in new UIStorageGrid[] { window.fuelGrid, window.warpGrid })
+		{
+			grid.colCount = 4;
+			grid.rowCount = 1;
+			grid._Create();
+		}
+		window._Create();
+		window._Init(null);
+		window._Open();
+		window._Update();
+		Show("Mecha window", window);
+		Mecha mecha = GameMain.mainPlayer.mecha;
+		mecha.reactorStorage.itemId = 0;
+		mecha.reactorStorage.count = 0;
+		window._Update();
+		UIItemPicker.Pick(LDB.items.Select(1003));
+		window._Update();
+		Show("Mecha window, coal picked for the empty reactor", window);
+		window.OnArmorCustomizeClick();
+		Console.WriteLine("== Armor customize clicked: armor window open " + armorWindow.gameObject.activeSelf);
+		UISandPanel panel = Scene.Build<UISandPanel>();
+		panel._Create();
+		panel._Init(GameMain.mainPlayer);
+		panel._Open();
+		panel.tweener.Play(NGPT.Tweener.Direction.Forward);
+		while (panel.tweener.playing)
+		{
+			panel.tweener.Update();
+		}
+		Console.WriteLine("== Sand panel: restart " + panel.restart + ", tweener ended " + panel.tweenerEnded);
 	}
 
 	// Miner window.

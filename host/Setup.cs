@@ -62,6 +62,8 @@ public static class Setup
 		data.localStar = factory.planet.star;
 		data.mainPlayer = NewPlayer(factory);
 		GameMain.data = data;
+		GameMain.waveSystem = new WaveSystem();
+		GameMain.enemySystem = new EnemySystem();
 		return data;
 	}
 
@@ -100,7 +102,10 @@ public static class Setup
 		player.planetId = 1;
 		player.package = new StorageComponent(20);
 		player.package.grids[0] = new StorageComponent.GRID { itemId = 1003, count = 12, stackSize = 50 };
-		player.mecha = new Mecha();
+		player.mecha = new Mecha { thrusterPower = 60000, walkPowerRate = 1f, coreEnergyGen = 400, droneCount = 4, baseEnergyPowerRequirement = 90000, reactorEnergyPerUnit = 2700000 };
+		player.mecha.constructionSystem.droneMovement = 8f;
+		player.mecha.fuelStorage.grids[0] = new StorageComponent.GRID { itemId = 1003, count = 20, stackSize = 50 };
+		player.deliveryPackage.itemId = 2010;
 		player.mecha.reactorStorage.itemId = 1003;
 		player.mecha.reactorStorage.count = 5;
 		player.mecha.reactorStorage.max = 50;

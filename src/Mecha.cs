@@ -2,11 +2,15 @@ public class Mecha
 {
 	public static string powerUnit = "W";
 
-	public static string thrusterPowerUnit = "N";
+	public static string thrusterPowerUnit = "kN";
 
 	public ReactorStorage reactorStorage = new ReactorStorage();
 
 	public ConstructionSystem constructionSystem = new ConstructionSystem();
+
+	public StorageComponent fuelStorage = new StorageComponent(4);
+
+	public StorageComponent warpStorage = new StorageComponent(1);
 
 	public bool isLowEnergy;
 

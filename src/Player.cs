@@ -55,6 +55,6 @@ public class Player
 
 	public void SetReactorItem(ItemProto item)
 	{
-		throw new NotImplementedException();
+		mecha.reactorStorage.itemId = item.ID;
 	}
 }

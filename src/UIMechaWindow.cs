@@ -153,6 +153,8 @@ public class UIMechaWindow : ManualBehaviour
 			}
 			this.totalFuelText.text = this.totalFuelStr.ToString();
 			this.totalFuelText.color = ((num3 > 0L) ? this.normalTextColor : this.redTextColor);
+			this.fuelGrid.storage = this.mecha.fuelStorage;
+			this.warpGrid.storage = this.mecha.warpStorage;
 			this.fuelGrid.serviceType = EStorageServiceType.Advanced;
 			this.fuelGrid.storage.currentPriorityEntrance = EPriorityEntrance.Mecha_FuelCells;
 			this.fuelGrid.OnStorageDataChanged();

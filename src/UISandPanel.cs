@@ -78,7 +78,7 @@ public class UISandPanel : ManualBehaviour, IPointerEnterHandler, IEventSystemHa
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public override bool _OnInit()
 	{
-		throw null;
+		return true;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
