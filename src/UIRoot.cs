@@ -1,6 +1,6 @@
 public class UIRoot
 {
-	public static UIRoot instance;
+	public static UIRoot instance = new UIRoot();
 
 	public UIGame uiGame;
 
