@@ -87,7 +87,7 @@ public static class Setup
 		powerSystem.nodePool = new PowerNodeComponent[] { default, new PowerNodeComponent { id = 1, networkId = 1, workEnergyPerTick = 500 } };
 		powerSystem.consumerPool = new PowerConsumerComponent[] { default, new PowerConsumerComponent { id = 1, entityId = 1, networkId = 1, workCenterId = 1, workEnergyPerTick = 900, requiredEnergy = 900 } };
 		powerSystem.excPool = new PowerExchangerComponent[] { default, new PowerExchangerComponent { id = 1, networkId = 1, emptyId = 2206, fullId = 2207 } };
-		powerSystem.netPool = new PowerNetwork[] { null, new PowerNetwork { id = 1 } };
+		powerSystem.netPool = new PowerNetwork[] { null, new PowerNetwork { id = 1, statistics = new PowerGenerationStat { production = 2000, consumption = 900, outputProduction = 900, max = 2000 } } };
 		factory.powerSystem = powerSystem;
 		factory.defenseSystem = new DefenseSystem();
 		return factory;

@@ -58,8 +58,14 @@ public struct PowerExchangerComponent
 
 	public const int maxCount = 20;
 
+	/// <summary>
+	/// Puts itemCount of the empty item into the exchanger, up to maxCount; other items are refused.
+	/// </summary>
 	public void SetEmptyTarget(int itemId, int itemCount)
 	{
-		throw new System.NotImplementedException();
+		if (itemId == this.emptyId)
+		{
+			this.emptyCount = (short)(itemCount < maxCount ? itemCount : maxCount);
+		}
 	}
 }

@@ -78,13 +78,32 @@ public struct PowerGeneratorComponent
 
 	public bool alarmSwitch;
 
+	/// <summary>
+	/// Fills a generator that has no fuel with the given fuel.
+	/// </summary>
 	public void SetEmptyFuel(int itemId, int itemCount, int itemInc)
 	{
-		throw new System.NotImplementedException();
+		if (this.fuelCount == 0 && (this.fuelMask & ItemProto.fuelMask[itemId]) != 0)
+		{
+			this.fuelId = (short)itemId;
+			this.fuelCount = (short)itemCount;
+			this.fuelInc = (short)itemInc;
+		}
 	}
 
+	/// <summary>
+	/// Adds count of the fuel when the generator burns it and holds no other; a is the count not
+	/// taken, b the inc points used (none: the items come without inc).
+	/// </summary>
 	public void ThrowInFuel(int itemId, int count, out int a, out int b)
 	{
-		throw new System.NotImplementedException();
+		a = count;
+		b = 0;
+		if (count > 0 && (this.fuelCount == 0 || this.fuelId == itemId) && (this.fuelMask & ItemProto.fuelMask[itemId]) != 0)
+		{
+			this.fuelId = (short)itemId;
+			this.fuelCount += (short)count;
+			a = 0;
+		}
 	}
 }

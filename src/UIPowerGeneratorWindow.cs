@@ -27,6 +27,7 @@ using UnityEngine.UI;
 			this.cataButton.onClick.AddListener(new UnityAction(this.OnCataButtonClick));
 			this.fluidButton.onClick.AddListener(new UnityAction(this.OnProductButtonClick));
 			this.productButton.onClick.AddListener(new UnityAction(this.OnProductButtonClick));
+			this.alarmSwitchButton.onClick += this.OnAlarmSwitchButtonClick;
 			this.needInventory = false;
 		}
 
@@ -37,6 +38,7 @@ using UnityEngine.UI;
 			this.cataButton.onClick.RemoveListener(new UnityAction(this.OnCataButtonClick));
 			this.fluidButton.onClick.RemoveListener(new UnityAction(this.OnProductButtonClick));
 			this.productButton.onClick.RemoveListener(new UnityAction(this.OnProductButtonClick));
+			this.alarmSwitchButton.onClick -= this.OnAlarmSwitchButtonClick;
 			this.fuelButton1 = null;
 			this.fuelButton2 = null;
 			this.cataButton = null;
