@@ -138,8 +138,11 @@ public struct MinerComponent
 
     public int storageIndex;
 
+    /// <summary>
+    /// Looks over the veins under the miner again, from the first one.
+    /// </summary>
     public void QueryGroundVeins()
     {
-        throw new System.NotImplementedException();
+        this.currentVeinIndex = 0;
     }
 }

@@ -74,9 +74,15 @@ public class UISignalPicker : ManualBehaviour
 
 	public bool mouseInBox;
 
+	public static Func<int, bool> filter;
+
+	public static Func<int, bool> popupReturn;
+
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public static void Popup(Vector2 pos, Func<int, bool> _filter, Func<int, bool> _onReturn)
 	{
+		filter = _filter;
+		popupReturn = _onReturn;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
