@@ -64,8 +64,8 @@ public static class Scene
 	}
 
 	/// <summary>
-	/// What root shows: one line per object that has a text ("name: text") or is hidden
-	/// ("name (hidden)"); nothing under a hidden object shows.
+	/// What root shows: one line per object that has a text ("name: text"), and one per hidden part
+	/// ("name (hidden)"); nothing under a hidden object shows, and a hidden text shows nothing.
 	/// </summary>
 	public static string Print(Component root)
 	{
@@ -79,7 +79,10 @@ public static class Scene
 		Text text = transform.GetComponent<Text>();
 		if (!transform.gameObject.activeSelf)
 		{
-			sb.Append("  ").Append(transform.name).AppendLine(" (hidden)");
+			if (text == null)
+			{
+				sb.Append("  ").Append(transform.name).AppendLine(" (hidden)");
+			}
 			return;
 		}
 		if (text != null && !string.IsNullOrEmpty(text.text))
