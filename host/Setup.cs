@@ -72,7 +72,12 @@ public static class Setup
 		StorageComponent storage = new StorageComponent(30);
 		storage.grids[0] = new StorageComponent.GRID { itemId = 1001, count = 40, stackSize = 100 };
 		storage.grids[1] = new StorageComponent.GRID { itemId = 1101, count = 7, stackSize = 100 };
-		factory.factoryStorage = new FactoryStorage { storagePool = new StorageComponent[] { null, storage } };
+		StorageComponent box = new StorageComponent(12, 100);
+		box.grids[0] = new StorageComponent.GRID { itemId = 1101, count = 30, inc = 60, stackSize = 100 };
+		box.grids[2] = new StorageComponent.GRID { itemId = 1001, count = 70, stackSize = 100 };
+		box.grids[3] = new StorageComponent.GRID { itemId = 1101, count = 20, stackSize = 100 };
+		box.grids[5] = new StorageComponent.GRID { itemId = 1001, count = 50, stackSize = 100 };
+		factory.factoryStorage = new FactoryStorage { storagePool = new StorageComponent[] { null, storage, box } };
 		factory.veinAmounts = new long[] { 0, 150000 };
 		factory.factorySystem = new FactorySystem
 		{
@@ -98,7 +103,7 @@ public static class Setup
 		Player player = new Player();
 		player.factory = factory;
 		player.planetId = 1;
-		player.package = new StorageComponent(20);
+		player.package = new StorageComponent(20, 50);
 		player.package.grids[0] = new StorageComponent.GRID { itemId = 1003, count = 12, stackSize = 50 };
 		player.mecha = new Mecha();
 		player.mecha.reactorStorage.itemId = 1003;

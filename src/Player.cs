@@ -22,19 +22,57 @@ public class Player
 
 	public event Action onGenericDataChanged;
 
+	/// <summary>
+	/// Puts as many of count of itemId, with their share of inc, as fit into the package and
+	/// returns how many went in. What does not fit stays out: this part of the game has no trash
+	/// for throwTrash to throw it in.
+	/// </summary>
 	public int TryAddItemToPackage(int itemId, int count, int inc, bool throwTrash)
 	{
-		throw new NotImplementedException();
+		int num = count;
+		if (package == null || !package.CanStackEx(itemId, ref num, inc) || package.AddItem(itemId, num, inc * num / count, out _, out _, useBan: false))
+		{
+			return 0;
+		}
+		return num;
 	}
 
+	/// <summary>
+	/// Takes up to count of itemId out of the package, last slots first; returns how many.
+	/// </summary>
 	public int TryRemoveItemFromPackage(int itemId, int count)
 	{
-		throw new NotImplementedException();
+		int num = 0;
+		for (int i = package.size - 1; i >= 0 && num < count; i--)
+		{
+			if (package.grids[i].itemId == itemId)
+			{
+				num += package.TakeItemFromGrid(i, ref package.grids[i].itemId, count - num, out _);
+			}
+		}
+		return num;
 	}
 
+	/// <summary>
+	/// Takes count items and incSupplement of their inc out of the hand, each at most what the
+	/// hand holds (incSupplement is set to the inc taken); an emptied hand holds no item. Returns
+	/// false when the hand held nothing to take.
+	/// </summary>
 	public bool DecreaseInHandItemCount(int count, ref int incSupplement)
 	{
-		throw new NotImplementedException();
+		if (count <= 0 || inhandItemCount <= 0)
+		{
+			return false;
+		}
+		incSupplement = Math.Min(incSupplement, inhandItemInc);
+		inhandItemCount -= Math.Min(count, inhandItemCount);
+		inhandItemInc -= incSupplement;
+		if (inhandItemCount == 0)
+		{
+			inhandItemId = 0;
+			inhandItemInc = 0;
+		}
+		return true;
 	}
 
 	public void SetHandItemId(int itemId, int count)

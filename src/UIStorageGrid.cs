@@ -267,7 +267,7 @@ public class UIStorageGrid : ManualBehaviour
 				int num = j + i * colCount;
 				if (num >= storage.size)
 				{
-					if (numTexts[num].gameObject.activeSelf)
+					if (num < numTexts.Length && numTexts[num].gameObject.activeSelf)
 					{
 						numTexts[num].gameObject.SetActive(value: false);
 					}
@@ -802,7 +802,7 @@ public class UIStorageGrid : ManualBehaviour
 				{
 					player.package.NOTE_AddSpace_Delta(splitRef.itemId, -num);
 					player.TryAddItemToPackage(splitRef.itemId, num, splitRef.inc, throwTrash: true);
-					num = storage.TakeItemFromGrid(splitGrid, ref splitRef.itemId, num, out _);
+					num -= storage.TakeItemFromGrid(splitGrid, ref splitRef.itemId, num, out _);
 					if (num > 0)
 					{
 						player.package.NOTE_AddSpace_Delta(splitRef.itemId, num);

@@ -1,0 +1,175 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class StorageTests
+{
+	// The storage window on the host's box (storage #3: 12 slots of 100; ingots 30 (inc 60) and
+	// 20 in slots 0 and 3, ore 70 and 50 in slots 2 and 5) in a grid of 5 x 3 cells.
+	static UIStorageWindow Open(int bansLength = 0, System.Action<StorageComponent> before = null)
+	{
+		Setup.LoadTables();
+		Setup.NewGame();
+		UIStorageGrid.openedStorages.Clear();
+		GameMain.history.logisticStorageBansLength = bansLength;
+		UIStorageWindow window = Scene.Build<UIStorageWindow>();
+		window.factory = GameMain.data.factories[0];
+		window.factoryStorage = window.factory.factoryStorage;
+		window.player = GameMain.mainPlayer;
+		window.history = GameMain.history;
+		Grid(window.storageUI);
+		window._Create();
+		window._Init(window.factory);
+		window._Open();
+		before?.Invoke(window.factoryStorage.storagePool[2]);
+		window.storageId = 2;
+		return window;
+	}
+
+	static UIStorageGrid Grid(UIStorageGrid grid)
+	{
+		grid.prefabNumText.gameObject.SetActive(false);
+		grid.colCount = 5;
+		grid.rowCount = 3;
+		grid.showTips = true;
+		grid._Create();
+		grid._Init(null);
+		grid._Open();
+		return grid;
+	}
+
+	// Each slot's number as shown, "-" when hidden.
+	static string Numbers(UIStorageGrid grid)
+	{
+		return string.Join(" ", grid.numTexts.Select(t => t.gameObject.activeSelf ? t.text : "-"));
+	}
+
+	[Fact]
+	public void OpenShowsTheStorageAndBans()
+	{
+		UIStorageWindow window = Open(16, box =>
+		{
+			box.grids[3].filter = 1101;
+			box.grids[3].stackSizeModified = true;
+			box.bans[5] = true;
+		});
+		Assert.Equal("Aris Storage #3", window.titleText.text);
+		Assert.Equal("16", window.bansValueText.text);
+		Assert.Equal(2f, window.bansSlider.value);
+		Assert.Equal("30 - 70 20 - 0 - - - - - -", Numbers(window.storageUI));
+		Assert.Equal(new uint[] { 3, 0, 1, 3, 0, 1 }, window.storageUI.iconIndexArray.Take(6));
+		Assert.Equal("Iron ingot Lv.3 ", window.storageUI.numTexts[0].name);
+		Assert.Equal("Iron ingot Filter: Iron ingot Max Stack Size is100", window.storageUI.numTexts[3].name);
+		Assert.Equal("Iron ore Locked", window.storageUI.numTexts[5].name);
+		Assert.Null(window.storageUI.transform.Find("12"));
+	}
+
+	[Fact]
+	public void SortMergesStacksByItemId()
+	{
+		UIStorageWindow window = Open();
+		window.OnSortClick();
+		StorageComponent box = window.storageUI.storage;
+		Assert.Equal("100 20 50 - - - - - - - - -", Numbers(window.storageUI));
+		Assert.Equal(new[] { 1001, 1001, 1101, 0 }, box.grids.Take(4).Select(g => g.itemId));
+		Assert.Equal(60, box.grids[2].inc);
+	}
+
+	[Fact]
+	public void BansSliderWritesHistoryAndHidesBannedSlots()
+	{
+		UIStorageWindow window = Open();
+		window.storageUI.storage.bans[2] = true;
+		window.bansSlider.value = 0.5f;
+		window.OnBansSliderValueChange(0.5f);
+		Assert.Equal(4, GameMain.history.logisticStorageBansLength);
+		Assert.Equal("4", window.bansValueText.text);
+		Assert.Equal("30 0 - 20 0 50 0 0 0 0 0 0", Numbers(window.storageUI));
+		window.eventLock = true;
+		window.bansSlider.value = 1f;
+		window.OnBansSliderValueChange(1f);
+		Assert.Equal(4, GameMain.history.logisticStorageBansLength);
+	}
+
+	[Fact]
+	public void RightButtonSplitsIntoThePackage()
+	{
+		UIStorageWindow window = Open();
+		UIStorageGrid grid = window.storageUI;
+		Player player = window.player;
+		grid.OnGridMouseDown(0, 1, false, false, player);
+		Assert.Equal("15", grid.numTexts[0].text);
+		grid.OnGridMouseUp(0, 1, false, false, player);
+		Assert.Equal(15, grid.storage.grids[0].count);
+		Assert.Equal(1101, player.package.grids[1].itemId);
+		Assert.Equal(15, player.package.grids[1].count);
+		grid.OnGridMouseDown(2, 1, false, true, player);
+		Assert.Equal("1", grid.numTexts[2].text);
+		grid.OnGridMouseUp(2, 1, false, true, player);
+		Assert.Equal(0, grid.storage.grids[2].count);
+		Assert.Equal(new[] { 1001, 1001 }, player.package.grids.Skip(2).Take(2).Select(g => g.itemId));
+		Assert.Equal(new[] { 50, 20 }, player.package.grids.Skip(2).Take(2).Select(g => g.count));
+	}
+
+	[Fact]
+	public void MiddleButtonAndTransferMoveToTheOtherGrid()
+	{
+		UIStorageWindow window = Open();
+		UIStorageGrid grid = window.storageUI;
+		StorageComponent otherBox = new StorageComponent(10, 100);
+		otherBox.grids[3] = new StorageComponent.GRID { itemId = 1001, count = 5, stackSize = 100 };
+		otherBox.grids[6] = new StorageComponent.GRID { itemId = 1101, count = 8, stackSize = 100 };
+		UIStorageGrid other = Grid(Scene.Build<UIStorageGrid>());
+		other.SetStorageData(otherBox);
+		grid.TransferToOther(other);
+		Assert.Equal("- - 70 20 - 50 - - - - - -", Numbers(grid));
+		Assert.Equal("30 - - 5 - - 8 - - -", Numbers(other));
+		grid.OnGridMouseDown(3, 2, false, false, window.player);
+		Assert.Equal("38 - - 5 - - - - - -", Numbers(other));
+		grid.OnGridMouseUp(3, 2, false, false, window.player);
+		Assert.Equal("- - 70 - - 50 - - - - - -", Numbers(grid));
+		Assert.Equal("58 - - 5 - - - - - -", Numbers(other));
+	}
+
+	[Fact]
+	public void HandTakeFillsThePackageAndHandPutEmptiesTheHand()
+	{
+		UIStorageWindow window = Open();
+		UIStorageGrid grid = window.storageUI;
+		Player player = window.player;
+		Assert.Equal(1001, grid.HandTake(player, 2, 30));
+		Assert.Equal(1001, grid.HandTake(player, 5, 80));
+		Assert.Equal("30 - 40 20 - - - - - - - -", Numbers(grid));
+		Assert.Equal(new[] { 50, 30 }, player.package.grids.Skip(1).Take(2).Select(g => g.count));
+		grid.HandPut(player, 0);
+		Assert.Equal("30 - 40 20 - - - - - - - -", Numbers(grid));
+		player.SetHandItemId(1101, 10);
+		player.SetHandItemInc(20);
+		grid.HandPut(player, 0);
+		Assert.Equal(new[] { 40, 80 }, new[] { grid.storage.grids[0].count, grid.storage.grids[0].inc });
+		Assert.Equal(new[] { 0, 0, 0 }, new[] { player.inhandItemId, player.inhandItemCount, player.inhandItemInc });
+		player.SetHandItemId(1101, 2000);
+		grid.HandPut(player, 0);
+		Assert.Equal(2000, player.inhandItemCount);
+	}
+
+	[Fact]
+	public void HoverOpensTheItemTipAndLeavingClosesIt()
+	{
+		UIStorageGrid grid = Open().storageUI;
+		Vector3 origin = grid.rectTrans.position;
+		Input.mousePosition = origin + new Vector3(125f, -25f);
+		grid._Update();
+		Assert.True(grid.tip.gameObject.activeSelf);
+		Assert.Equal("Iron ore", grid.tip.nameText.text);
+		Assert.Same(grid.contentRect, grid.tip.transform.parent);
+		Input.mousePosition = origin + new Vector3(175f, -125f);
+		grid._Update();
+		Assert.Equal(-1, grid.mouseOnGridIndex);
+		UIItemTip tip = grid.tip;
+		Input.mousePosition = origin + new Vector3(-10f, -25f);
+		grid._Update();
+		Assert.Null(grid.tip);
+		Assert.False(tip.gameObject.activeSelf);
+	}
+}
