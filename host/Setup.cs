@@ -41,6 +41,8 @@ public static class Setup
 	{
 		ItemProto item = new ItemProto { ID = id, Name = name, iconIndex = iconIndex, iconSprite = new Sprite() };
 		item.name = name.Translate();
+		item.prefabDesc = new GameObject(name).AddComponent<PrefabDesc>();
+		item.prefabDesc.assemblerSpeed = 10000;
 		return item;
 	}
 
@@ -54,10 +56,11 @@ public static class Setup
 		data.gameName = "Host";
 		data.history = new GameHistoryData { techSpeed = 1f, buildSpeedScale = 1f, walkPowerRate = 1f, miningCostRate = 1f, miningSpeedScale = 1f, solarEnergyLossRate = 1f };
 		data.statistics = new GameStatData { techState = new TechState() };
-		data.statistics.production = new ProductionStatistics { factoryStatPool = new GameStatData[] { new GameStatData() } };
+		data.history.currentTech = new TechState();
+		data.statistics.production = new ProductionStatistics { factoryStatPool = new GameStatData[] { new GameStatData(), FactoryStat() } };
 		PlanetFactory factory = NewFactory();
-		data.factories = new PlanetFactory[] { factory };
-		data.factoryCount = 1;
+		data.factories = new PlanetFactory[] { null, factory };
+		data.factoryCount = 2;
 		data.localPlanet = factory.planet;
 		data.localStar = factory.planet.star;
 		data.mainPlayer = NewPlayer(factory);
@@ -91,6 +94,34 @@ public static class Setup
 		factory.powerSystem = powerSystem;
 		factory.defenseSystem = new DefenseSystem();
 		return factory;
+	}
+
+	/// <summary>
+	/// The statistics the factory recorded: in the last minute, 1200 iron ore mined and 600 smelted
+	/// into 300 ingots; 90 MJ generated, 54 MJ used.
+	/// </summary>
+	static GameStatData FactoryStat()
+	{
+		GameStatData stat = new GameStatData
+		{
+			netData = new NetStatData { itemNet = new long[12000] },
+			productRegister = new StatRegister { levelDetailData = new long[12000] },
+			consumeRegister = new StatRegister { levelDetailData = new long[12000] },
+			productPool = new ProductStat[] { new ProductStat { itemId = 1001 }, new ProductStat { itemId = 1101 }, null },
+			powerPool = new PowerStat[] { new PowerStat(), new PowerStat(), new PowerStat() }
+		};
+		Record(stat, stat.productPool[0], 1200, 600);
+		Record(stat, stat.productPool[1], 300, 0);
+		stat.powerPool[0].product[0] = 90000000;
+		stat.powerPool[0].consume[0] = 54000000;
+		return stat;
+	}
+
+	static void Record(GameStatData stat, ProductStat product, long made, long used)
+	{
+		product.product[0] = product.product[5] = stat.productRegister.levelDetailData[product.itemId] = made;
+		product.consume[0] = product.consume[5] = stat.consumeRegister.levelDetailData[product.itemId] = used;
+		stat.netData.itemNet[product.itemId] = made - used;
 	}
 
 	static Player NewPlayer(PlanetFactory factory)

@@ -13,4 +13,8 @@ public class GameStatData
 	public StatRegister consumeRegister;
 
 	public TechState techState;
+
+	public ProductStat[] productPool;
+
+	public PowerStat[] powerPool;
 }

@@ -1,3 +1,7 @@
+/// <summary>
+/// Something that shows a tip: the text it shows.
+/// </summary>
 public interface IToolTipData
 {
+	string tipText { get; set; }
 }

@@ -1,4 +1,12 @@
+/// <summary>
+/// A trigger of a notification: the statistics it watches, kept private (readers reach it by name).
+/// </summary>
 public class NotificationUnit
 {
-	public object detail;
+	private GameStatData statData;
+
+	public NotificationUnit(GameStatData statData)
+	{
+		this.statData = statData;
+	}
 }

@@ -1,5 +1,12 @@
+using System.Collections.Generic;
+
 public class TechState
 {
+	/// <summary>
+	/// The properties spent on each tech, by tech ID.
+	/// </summary>
+	public Dictionary<int, int> propertyConsumes = new Dictionary<int, int>();
+
 	public bool CanBuildStellarItem(int itemId)
 	{
 		throw new System.NotImplementedException();
@@ -7,6 +14,7 @@ public class TechState
 
 	public int GetTechPropertyConsume(int techId)
 	{
-		throw new System.NotImplementedException();
+		propertyConsumes.TryGetValue(techId, out int count);
+		return count;
 	}
 }

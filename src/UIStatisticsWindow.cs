@@ -226,13 +226,13 @@ public class UIStatisticsWindow : ManualBehaviour
 
 	public bool isMilestoneTab;
 
-	public bool isProductionTab;
+	public bool isProductionTab => tabIndex == PRODUCTION;
 
-	public bool isPowerTab;
+	public bool isPowerTab => tabIndex == POWER;
 
-	public bool isResearchTab;
+	public bool isResearchTab => tabIndex == RESEARCH;
 
-	public bool isDysonTab;
+	public bool isDysonTab => tabIndex == DYSON;
 
 	public bool isAchievementTab;
 
@@ -676,6 +676,8 @@ public class UIStatisticsWindow : ManualBehaviour
 			factoryStatGroup = destinationArray;
 		}
 		factoryStatGroup[statGroupCursor].factoryIndex = _factoryIndex;
+		factoryStatGroup[statGroupCursor].productPool = productionStat.factoryStatPool[_factoryIndex].productPool;
+		factoryStatGroup[statGroupCursor].powerPool = productionStat.factoryStatPool[_factoryIndex].powerPool;
 	}
 
 	public void ComputeDisplayEntries()

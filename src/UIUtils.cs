@@ -4,7 +4,7 @@ namespace UI
 	{
 		public static void ToolTipText(IToolTipData data, string content)
 		{
-			throw new System.NotImplementedException();
+			data.tipText = content;
 		}
 	}
 }

@@ -175,7 +175,7 @@ namespace DSP_Battle
 					Graphics.DrawMesh(this.productionStatWindow.graphMesh, Vector3.zero, Quaternion.identity, this.productionStatWindow.gridMaterials[j], this.productionStatWindow.uiCamera.cullingMask, this.productionStatWindow.uiCamera, 0, this.productionStatWindow.gridMPB[j], false, false);
 					if ((timeLevel == 5 || timeLevel == 4) && this.material != null)
 					{
-						for (int k = 0; k < 10; k++)
+						for (int k = 0; k < 1; k++)
 						{
 							this.productBuffer.SetData<long>(this.entryData.detail, 10 * k, 60 * k, 60);
 						}
@@ -251,7 +251,7 @@ namespace DSP_Battle
 				string content = "";
 				if (notificationData != null && notificationData.active)
 				{
-					UniverseSimulatorLink.Instance.GetEvalResult(UniverseSimulatorLink.getPrivateInstanceField<GameStatData>(typeof(GameStatData), ((NotificationUnit)notificationData.triggers[num13]).detail, "statData"), itemId, out float score, out LimitedOrInsufficient issue);
+					UniverseSimulatorLink.Instance.GetEvalResult(UniverseSimulatorLink.getPrivateInstanceField<GameStatData>(typeof(NotificationUnit), notificationData.triggers[num13], "statData"), itemId, out float score, out LimitedOrInsufficient issue);
 					if (score <= 0f)
 					{
 						num13 = (int)Mathf.Min((float)((int)Math.Log10((double)(-(double)score)) + 3), (float)(notificationData.alertIndicators.Length - 1));
