@@ -42,7 +42,7 @@ public static class Program
 		grid.rowCount = 3;
 		grid.numNormalColor = Color.white;
 		grid.showTips = true;
-		window.factory = GameMain.data.factories[0];
+		window.factory = GameMain.data.factories[1];
 		window.factoryStorage = window.factory.factoryStorage;
 		window.player = GameMain.mainPlayer;
 		window.history = GameMain.history;
@@ -256,7 +256,7 @@ public static class Program
 	// Miner window.
 	static void MinerWindow()
 	{
-		PlanetFactory factory = GameMain.data.factories[0];
+		PlanetFactory factory = GameMain.data.factories[1];
 		Player player = GameMain.mainPlayer;
 		UIMinerWindow window = BuildMinerWindow();
 		window._Create();
@@ -298,7 +298,7 @@ public static class Program
 	// Monitor window.
 	static void MonitorWindow()
 	{
-		PlanetFactory factory = GameMain.data.factories[0];
+		PlanetFactory factory = GameMain.data.factories[1];
 		UIMonitorWindow window = BuildMonitorWindow();
 		window._Create();
 		window.factory = factory;
@@ -335,7 +335,7 @@ public static class Program
 	// Power exchanger, generator and node windows, with the network description.
 	static void PowerWindows()
 	{
-		PlanetFactory factory = GameMain.data.factories[0];
+		PlanetFactory factory = GameMain.data.factories[1];
 		Player player = GameMain.mainPlayer;
 		UIPowerExchangerWindow exchanger = Scene.Build<UIPowerExchangerWindow>();
 		UIPowerGeneratorWindow generator = Scene.Build<UIPowerGeneratorWindow>();

@@ -10,7 +10,7 @@ public class MinerMonitorTests
 	static PlanetFactory NewGame()
 	{
 		Setup.LoadTables();
-		return Setup.NewGame().factories[0];
+		return Setup.NewGame().factories[1];
 	}
 
 	static UIMinerWindow OpenMiner(PlanetFactory factory)

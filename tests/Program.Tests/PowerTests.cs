@@ -14,10 +14,10 @@ public class PowerTests
 	{
 		Setup.LoadTables();
 		GameData data = Setup.NewGame();
-		powerSystem = data.factories[0].powerSystem;
+		powerSystem = data.factories[1].powerSystem;
 		player = data.mainPlayer;
 		T window = Scene.Build<T>();
-		typeof(T).GetField("factory").SetValue(window, withFactory ? data.factories[0] : null);
+		typeof(T).GetField("factory").SetValue(window, withFactory ? data.factories[1] : null);
 		typeof(T).GetField("player").SetValue(window, player);
 		window._Create();
 		window._Init(null);

@@ -13,7 +13,7 @@ public class StorageTests
 		UIStorageGrid.openedStorages.Clear();
 		GameMain.history.logisticStorageBansLength = bansLength;
 		UIStorageWindow window = Scene.Build<UIStorageWindow>();
-		window.factory = GameMain.data.factories[0];
+		window.factory = GameMain.data.factories[1];
 		window.factoryStorage = window.factory.factoryStorage;
 		window.player = GameMain.mainPlayer;
 		window.history = GameMain.history;
