@@ -7,9 +7,14 @@ public class TechState
 	/// </summary>
 	public Dictionary<int, int> propertyConsumes = new Dictionary<int, int>();
 
+	/// <summary>
+	/// The interstellar items whose tech is researched.
+	/// </summary>
+	public HashSet<int> stellarItemsUnlocked = new HashSet<int>();
+
 	public bool CanBuildStellarItem(int itemId)
 	{
-		throw new System.NotImplementedException();
+		return stellarItemsUnlocked.Contains(itemId);
 	}
 
 	public int GetTechPropertyConsume(int techId)

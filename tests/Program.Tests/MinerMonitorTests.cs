@@ -233,6 +233,9 @@ public class MinerMonitorTests
 		station.prefabDesc.isStation = true;
 		window.OnCargoFilterSelectButtonClick(0);
 		Assert.False(UIItemPicker.Pick(belt));
+		station.prefabDesc.isStellarStation = true;
+		Assert.False(UIItemPicker.Pick(station));
+		GameMain.statistics.techState.stellarItemsUnlocked.Add(2103);
 		Assert.True(UIItemPicker.Pick(station));
 		Assert.Equal(2103, filters[1]);
 		window.OnCargoFilterSelectButtonRightClick(0);
