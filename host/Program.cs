@@ -220,13 +220,7 @@ public static class Program
 		armorWindow.gameObject.SetActive(false);
 		UIRoot.instance = UIRoot.instance ?? new UIRoot();
 		UIRoot.instance.uiGame = new UIGame { mechaArmorWindow = armorWindow };
-		UIMechaWindow window = Scene.Build<UIMechaWindow>();
-		foreach (UIStorageGrid grid in new UIStorageGrid[] { window.fuelGrid, window.warpGrid })
-		{
-			grid.colCount = 4;
-			grid.rowCount = 1;
-			grid._Create();
-		}
+		UIMechaWindow window = BuildMechaWindow();
 		window._Create();
 		window._Init(null);
 		window._Open();
@@ -251,6 +245,21 @@ public static class Program
 			panel.tweener.Update();
 		}
 		Console.WriteLine("== Sand panel: restart " + panel.restart + ", tweener ended " + panel.tweenerEnded);
+	}
+
+	/// <summary>
+	/// The mecha window as its scene holds it: its fuel and warp grids' size.
+	/// </summary>
+	public static UIMechaWindow BuildMechaWindow()
+	{
+		UIMechaWindow window = Scene.Build<UIMechaWindow>();
+		foreach (UIStorageGrid grid in new UIStorageGrid[] { window.fuelGrid, window.warpGrid })
+		{
+			grid.colCount = 4;
+			grid.rowCount = 1;
+			grid._Create();
+		}
+		return window;
 	}
 
 	// Miner window.

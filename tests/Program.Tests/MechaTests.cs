@@ -8,13 +8,7 @@ public class MechaTests
 	{
 		Setup.LoadTables();
 		Setup.NewGame();
-		UIMechaWindow window = Scene.Build<UIMechaWindow>();
-		foreach (UIStorageGrid grid in new UIStorageGrid[] { window.fuelGrid, window.warpGrid })
-		{
-			grid.colCount = 4;
-			grid.rowCount = 1;
-			grid._Create();
-		}
+		UIMechaWindow window = Program.BuildMechaWindow();
 		window._Create();
 		window._Init(null);
 		return window;
