@@ -2,12 +2,8 @@ using UnityEngine.UI;
 
 public class UIItemIcon : Image
 {
-	public int itemId;
-
-	public void SetItem(int _itemId)
+	public void SetItem(int itemId)
 	{
-		itemId = _itemId;
-		ItemProto itemProto = LDB.items.Select(_itemId);
-		sprite = itemProto?.iconSprite;
+		sprite = LDB.items.Select(itemId)?.iconSprite;
 	}
 }

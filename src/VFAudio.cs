@@ -4,19 +4,16 @@ public class VFAudio
 {
 	public static int controlCounter;
 
-	public string audioName;
-
 	/// <summary>
 	/// Makes the named sound, started at once with play. Sound output is the engine's; here playing
 	/// it goes to the log.
 	/// </summary>
 	public static VFAudio Create(string name, Transform follow, Vector3 pos, bool play, int a = 0, int b = -1, long c = -1)
 	{
-		VFAudio audio = new VFAudio { audioName = name };
 		if (play)
 		{
 			Debug.Log("Audio: " + name);
 		}
-		return audio;
+		return new VFAudio();
 	}
 }
