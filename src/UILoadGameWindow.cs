@@ -280,7 +280,8 @@ public class UILoadGameWindow : ManualBehaviour
 
 	public void DoLoadSelectedGame()
 	{
-		string fileName = Path.Combine(VFSave.genericSaveFolder, this.selected.file);
+		string file = this.selected.file;
+		string fileName = Path.Combine(VFSave.genericSaveFolder, file);
 		GameDesc gameDesc = GameSave.ReadGameDescAtPath(fileName);
 		base._Close();
 		if (this.loadSandboxGroup.activeSelf && this.loadSandboxToggle.isOn)
@@ -293,7 +294,7 @@ public class UILoadGameWindow : ManualBehaviour
 		}
 		UIGame.loadSandboxTools = this.loadWithSandboxTools;
 		DSPGame.IsMenuDemo = false;
-		UIRoot.instance.OnGameSaveLoadConfirmed(this.selected.file);
+		UIRoot.instance.OnGameSaveLoadConfirmed(file);
 	}
 
 	public void OnCancelClick(int obj)
