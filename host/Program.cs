@@ -373,10 +373,6 @@ public static class Program
 		generator.OnPlayerIntendToTransferItems(1003, 10, 0);
 		generator._Update();
 		UIPowerNetworkDesc desc = generator.powerNetworkDesc;
-		desc._Create();
-		desc._Init(null);
-		desc._Open();
-		desc._Update();
 		PowerGeneratorComponent gen = factory.powerSystem.genPool[1];
 		Show("Power generator window", generator);
 		Console.WriteLine("  fuel " + gen.fuelId + " x" + gen.fuelCount);

@@ -28,6 +28,7 @@ using UnityEngine.UI;
 			this.fluidButton.onClick.AddListener(new UnityAction(this.OnProductButtonClick));
 			this.productButton.onClick.AddListener(new UnityAction(this.OnProductButtonClick));
 			this.alarmSwitchButton.onClick += this.OnAlarmSwitchButtonClick;
+			this.powerNetworkDesc._Create();
 			this.needInventory = false;
 		}
 
@@ -39,6 +40,7 @@ using UnityEngine.UI;
 			this.fluidButton.onClick.RemoveListener(new UnityAction(this.OnProductButtonClick));
 			this.productButton.onClick.RemoveListener(new UnityAction(this.OnProductButtonClick));
 			this.alarmSwitchButton.onClick -= this.OnAlarmSwitchButtonClick;
+			this.powerNetworkDesc._Destroy();
 			this.fuelButton1 = null;
 			this.fuelButton2 = null;
 			this.cataButton = null;
@@ -71,19 +73,23 @@ using UnityEngine.UI;
 				return false;
             }
 			this.powerSystem = this.factory.powerSystem;
+			this.powerNetworkDesc._Init(this.factory);
 			return true;
 		}
 
 		public override void _OnFree()
 		{
+			this.powerNetworkDesc._Free();
 		}
 
 		public override void _OnOpen()
 		{
+			this.powerNetworkDesc._Open();
 		}
 
 		public override void _OnClose()
 		{
+			this.powerNetworkDesc._Close();
 		}
 
 		public override void _OnUpdate()
@@ -95,6 +101,7 @@ using UnityEngine.UI;
 			PowerGeneratorComponent powerGeneratorComponent = this.powerSystem.genPool[this.generatorId];
 			PowerNetwork powerNetwork = this.powerSystem.netPool[powerGeneratorComponent.networkId];
 			this.powerNetworkDesc.powerNetwork = powerNetwork;
+			this.powerNetworkDesc._Update();
 			this.alarmSwitchText.text = (powerGeneratorComponent.alarmSwitch ? "[ON]" : "[OFF]");
 		}
 

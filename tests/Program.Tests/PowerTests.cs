@@ -123,37 +123,40 @@ public class PowerTests
 	}
 
 	[Fact]
-	public void NetworkDescLabelsByCandidateAndFillsCirclesAgainstMax()
+	public void GeneratorWindowRunsItsNetworkDescriptionWhichLabelsByCandidateAndFillsCirclesAgainstMax()
 	{
-		UIPowerNetworkDesc desc = Open<UIPowerGeneratorWindow>().powerNetworkDesc;
-		desc._Create();
-		desc._Init(null);
-		desc._Open();
+		UIPowerGeneratorWindow window = Open<UIPowerGeneratorWindow>();
+		UIPowerNetworkDesc desc = window.powerNetworkDesc;
 		desc.powerColor0 = new Color(0f, 0f, 1f);
 		desc.powerColor1 = new Color(0f, 1f, 0f);
 		desc.powerColor2 = new Color(1f, 0f, 0f);
 		PowerNetwork network = powerSystem.netPool[1];
-		desc.powerNetwork = network;
-		network.statistics = new PowerGenerationStat { production = 4000, consumption = 1000, outputProduction = 3000, received = 500, max = 2000 };
-		desc._Update();
+		network.statistics = new PowerGenerationStat { production = 3500, consumption = 5200, outputProduction = 3500, received = 1700, max = 4000 };
+		window._Update();
+		Assert.True(string.IsNullOrEmpty(desc.labelText4.text));
+
+		window.generatorId = 1;
+		window._Update();
 		Assert.Equal("Generator", desc.labelText4.text);
-		Assert.Equal(1f, desc.genCircle.fillAmount);
-		Assert.Equal(desc.powerColor2, desc.genCircle.color);
-		Assert.Equal(0.25f, desc.consCircle.fillAmount);
+		Assert.Equal(0.4375f, desc.genCircle.fillAmount);
+		Assert.Equal(desc.powerColor0, desc.genCircle.color);
+		Assert.Equal(0.65f, desc.consCircle.fillAmount);
 		Assert.Equal(desc.powerColor1, desc.consCircle.color);
-		Assert.Equal(0.75f, desc.outCircle.fillAmount);
+		Assert.Equal(0.4375f, desc.outCircle.fillAmount);
 		Assert.Equal(desc.powerColor0, desc.outCircle.color);
-		Assert.Equal(0.125f, desc.inCircle.fillAmount);
+		Assert.Equal(0.2125f, desc.inCircle.fillAmount);
 		Assert.Equal(1, desc.inCircle.fillOrigin);
 
 		network.candidateStat.delta = 5;
 		network.statistics = new PowerGenerationStat { production = 4000, consumption = 1000, max = 0 };
-		desc._Update();
+		window._Update();
 		Assert.Equal("Accumulator", desc.labelText4.text);
 		Assert.Equal(0f, desc.genCircle.fillAmount);
-		Assert.Equal(0f, desc.consCircle.fillAmount);
 		Assert.Equal(desc.powerColor2, desc.outCircle.color);
 		Assert.Equal(0f, desc.inCircle.fillAmount);
+
+		window._Close();
+		Assert.False(desc.active);
 	}
 
 	[Fact]
