@@ -72,10 +72,17 @@ public static class Program
 		window.OnItemChange();
 		Show("Statistics window", window);
 		Console.WriteLine("  astro box: " + string.Join(", ", window.astroBox.Items));
-		for (int i = 0; i < window.entriesLen; i++)
+		for (int level = 0; level < 2; level++)
 		{
-			DSP_Battle.UIProductEntryData data = window.entryList.entryDatas[i];
-			Console.WriteLine("  entry: " + LDB.items.Select(data.itemId).name + " +" + data.production + "/s -" + data.consumption + "/s");
+			Console.WriteLine("  time box: " + window.timeBox.Items[window.timeLevel]);
+			for (int i = 0; i < window.entriesLen; i++)
+			{
+				DSP_Battle.UIProductEntryData data = window.entryList.entryDatas[i];
+				Console.WriteLine("  entry: " + LDB.items.Select(data.itemId).name + " +" + data.production + " -" + data.consumption);
+			}
+			window.timeBox.ItemIndex = 5;
+			window.TimeBoxToValue();
+			window.OnItemChange();
 		}
 		DSP_Battle.UIProductEntry entry = BuildProductEntry();
 		entry._Create();

@@ -685,7 +685,7 @@ public class UIStatisticsWindow : ManualBehaviour
 		statGroupCursor = 0;
 		for (int i = 1; i < gameData.factoryCount; i++)
 		{
-			if ((astroFilter == -1 || i == astroFilter) && gameData.factories[i] != null)
+			if ((astroFilter == -1 || i == astroFilter || (astroFilter == 0 && i == GameMain.data.mainPlayer.planetId)) && gameData.factories[i] != null)
 			{
 				AddStatGroup(i);
 				long factoryIndex = i;

@@ -366,7 +366,7 @@ namespace DSP_Battle
 			{
 				return Math.Floor(value).ToString(format);
 			}
-			return Math.Floor(value * 10.0).ToString(format);
+			return (Math.Floor(value * 10.0) / 10.0).ToString(format);
 		}
 
 		public void OnFavoriteButtonClick(int _data)

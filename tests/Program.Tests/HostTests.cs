@@ -22,7 +22,8 @@ public class HostTests
 		}
 		string shown = output.ToString();
 		Assert.Contains("titleText: Aris Storage #3", shown);
-		Assert.Contains("entry: Iron ore +20/s -10/s", shown);
+		Assert.Contains("entry: Iron ore +20 -10", shown);
+		Assert.Contains("entry: Iron ore +1200 -600", shown);
 		Assert.Contains("game to load: Aris.json", shown);
 		Assert.Contains("totalFuelText: 5/50 150sec", shown);
 		Assert.Contains("productCountText: 47", shown);

@@ -83,9 +83,9 @@ public class ProductEntryTests
 		Assert.Equal("25.0", entry.ToLevelString(25, 0));
 		Assert.Equal("2K", entry.ToLevelString(2500, 2));
 		Assert.Equal("7.0", entry.ToLevelString(7.5, 1));
-		Assert.Equal("5.0", entry.ToLevelString(0.5, 1));
+		Assert.Equal("0.5", entry.ToLevelString(0.5, 1));
 		Assert.Equal("750.0", entry.ToLevelString(750, 4));
-		Assert.Equal("120.00", entry.ToLevelString(12, 5));
+		Assert.Equal("12.00", entry.ToLevelString(12, 5));
 		entry.index = 3;
 		entry.SetTrans();
 		Assert.Equal(new UnityEngine.Vector3(1290f, -150f, 0f), entry.rectTransform.localPosition);
@@ -101,7 +101,7 @@ public class ProductEntryTests
 	{
 		UIProductEntry entry = NewEntry(300, 150);
 		UpdateAt(entry, 4);
-		Assert.Equal(new[] { "12000.00", "1500.00", "600", "/7200" }, new[] { entry.productText.text, entry.consumeText.text, entry.accumulatedText.text, entry.peakText.text });
+		Assert.Equal(new[] { "1200.00", "150.00", "600", "/7200" }, new[] { entry.productText.text, entry.consumeText.text, entry.accumulatedText.text, entry.peakText.text });
 		Assert.Equal(entry.productColor, entry.productText.color);
 		Assert.DoesNotContain(Note(entry).alertIndicators, (UnityEngine.UI.Image image) => image.gameObject.activeSelf);
 		Assert.Equal("", ((Program.Tip)Note(entry).tooltips[0]).tipText);
@@ -123,7 +123,7 @@ public class ProductEntryTests
 		UIProductEntry entry = NewEntry(0, 150);
 		entry.productionStatWindow.notificationWindow.notificationDatas[1100] = null;
 		UpdateAt(entry, 4);
-		Assert.Equal(new[] { "0.00", "1500.00" }, new[] { entry.productText.text, entry.consumeText.text });
+		Assert.Equal(new[] { "0.00", "150.00" }, new[] { entry.productText.text, entry.consumeText.text });
 		Assert.Equal(entry.zeroColor, entry.productText.color);
 		Assert.Equal(entry.consumeColor, entry.consumeText.color);
 	}

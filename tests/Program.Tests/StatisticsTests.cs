@@ -179,6 +179,22 @@ public class StatisticsTests
 	}
 
 	[Fact]
+	public void ListOfThePlayersPlanetIsShownAgainAfterItsFirstCompute()
+	{
+		UIStatisticsWindow w = NewWindow();
+		GameMain.data.mainPlayer.planetId = 1;
+		w.OnGameBegin();
+		w.OnTabButtonClick(UIStatisticsWindow.PRODUCTION);
+		w.OnItemChange();
+		Assert.Equal(new[] { 1001, 1101 }, Shown(w));
+		w.timeBox.ItemIndex = 5;
+		w.TimeBoxToValue();
+		w.OnItemChange();
+		Assert.Equal(new[] { 1001, 1101 }, Shown(w));
+		Assert.Equal(72000, w.entryList.entryDatas[0].production);
+	}
+
+	[Fact]
 	public void DetailHalvesFillTheirTargets()
 	{
 		UIStatisticsWindow w = NewWindow();
