@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
 /// <summary>
@@ -54,10 +55,12 @@ public static class Program
 		grid._Open();
 		window.storageId = 2;
 		window.OnSortClick();
-		grid.HandTake(window.player, 2, 30);
 		Input.mousePosition = grid.rectTrans.position + new Vector3(125f, -25f);
 		grid._Update();
-		Show("Storage window (sorted; 30 of slot 3 taken into the package; pointer on slot 3)", window);
+		PointerEventData press = new PointerEventData { button = PointerEventData.InputButton.Right };
+		grid.OnContentMouseDown(press);
+		grid.OnContentMouseUp(press);
+		Show("Storage window (sorted; pointer on slot 3, a right press splits half of it into the package)", window);
 		StorageComponent.GRID taken = window.player.package.grids[1];
 		Console.WriteLine("  package slot 2: " + LDB.items.Select(taken.itemId).name + " x" + taken.count);
 	}

@@ -24,15 +24,18 @@ public class Player
 
 	/// <summary>
 	/// Puts as many of count of itemId, with their share of inc, as fit into the package and
-	/// returns how many went in. What does not fit stays out: this part of the game has no trash
-	/// for throwTrash to throw it in.
+	/// returns how many went in. With throwTrash, what does not fit goes on the factory's ground.
 	/// </summary>
 	public int TryAddItemToPackage(int itemId, int count, int inc, bool throwTrash)
 	{
 		int num = count;
 		if (package == null || !package.CanStackEx(itemId, ref num, inc) || package.AddItem(itemId, num, inc * num / count, out _, out _, useBan: false))
 		{
-			return 0;
+			num = 0;
+		}
+		if (throwTrash && num < count)
+		{
+			factory.DropItemOnGround(itemId, count - num, null);
 		}
 		return num;
 	}

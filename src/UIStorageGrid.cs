@@ -550,10 +550,18 @@ public class UIStorageGrid : ManualBehaviour
 
 	public void OnContentMouseDown(BaseEventData eventData)
 	{
+		if (mouseOnGridIndex != -1)
+		{
+			OnGridMouseDown(mouseOnGridIndex, (int)((PointerEventData)eventData).button, VFInput.shift, VFInput.control, GameMain.mainPlayer);
+		}
 	}
 
 	public void OnContentMouseUp(BaseEventData eventData)
 	{
+		if (mouseOnGridIndex != -1)
+		{
+			OnGridMouseUp(mouseOnGridIndex, (int)((PointerEventData)eventData).button, VFInput.shift, VFInput.control, GameMain.mainPlayer);
+		}
 	}
 
 	public UIStorageGrid GetOtherStorageGrid()
@@ -810,9 +818,9 @@ public class UIStorageGrid : ManualBehaviour
 					}
 				}
 			}
-			OnStorageContentChanged();
 			splitGrid = -1;
 			multiSplit = false;
+			OnStorageContentChanged();
 		}
 	}
 
@@ -860,6 +868,7 @@ public class UIStorageGrid : ManualBehaviour
 				NotifyBeforeManualChange();
 				player.package.NOTE_AddSpace_Delta(itemId, inhandItemInc - incSupplement);
 			}
+			OnStorageContentChanged();
 		}
 	}
 

@@ -7,6 +7,14 @@ namespace UnityEngine.EventSystems
 
 	public class PointerEventData : BaseEventData
 	{
+		public enum InputButton
+		{
+			Left,
+			Right,
+			Middle
+		}
+
+		public InputButton button;
 	}
 
 	public interface IEventSystemHandler

@@ -1,5 +1,6 @@
 using System.Linq;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using Xunit;
 
 public class StorageTests
@@ -36,6 +37,20 @@ public class StorageTests
 		grid._Init(null);
 		grid._Open();
 		return grid;
+	}
+
+	// The player moves the pointer onto slot (off the grid when negative), then presses and releases
+	// button there, holding control when asked.
+	static void Click(UIStorageGrid grid, int slot, PointerEventData.InputButton button, bool control = false)
+	{
+		Vector3 at = slot < 0 ? new Vector3(-10f, -25f) : new Vector3(slot % grid.colCount * 50 + 25, -(slot / grid.colCount * 50 + 25));
+		Input.mousePosition = grid.rectTrans.position + at;
+		grid._Update();
+		VFInput.control = control;
+		PointerEventData press = new PointerEventData { button = button };
+		grid.OnContentMouseDown(press);
+		grid.OnContentMouseUp(press);
+		VFInput.control = false;
 	}
 
 	// Each slot's number as shown, "-" when hidden.
@@ -97,18 +112,30 @@ public class StorageTests
 		UIStorageWindow window = Open();
 		UIStorageGrid grid = window.storageUI;
 		Player player = window.player;
-		grid.OnGridMouseDown(0, 1, false, false, player);
-		Assert.Equal("15", grid.numTexts[0].text);
-		grid.OnGridMouseUp(0, 1, false, false, player);
-		Assert.Equal(15, grid.storage.grids[0].count);
+		Click(grid, 0, PointerEventData.InputButton.Right);
+		Assert.Equal("15 - 70 20 - 50 - - - - - -", Numbers(grid));
 		Assert.Equal(1101, player.package.grids[1].itemId);
 		Assert.Equal(15, player.package.grids[1].count);
-		grid.OnGridMouseDown(2, 1, false, true, player);
-		Assert.Equal("1", grid.numTexts[2].text);
-		grid.OnGridMouseUp(2, 1, false, true, player);
-		Assert.Equal(0, grid.storage.grids[2].count);
+		Click(grid, 2, PointerEventData.InputButton.Right, control: true);
+		Assert.Equal("15 - - 20 - 50 - - - - - -", Numbers(grid));
 		Assert.Equal(new[] { 1001, 1001 }, player.package.grids.Skip(2).Take(2).Select(g => g.itemId));
 		Assert.Equal(new[] { 50, 20 }, player.package.grids.Skip(2).Take(2).Select(g => g.count));
+		Click(grid, 1, PointerEventData.InputButton.Right);
+		Click(grid, -1, PointerEventData.InputButton.Right);
+		Assert.Equal("15 - - 20 - 50 - - - - - -", Numbers(grid));
+		Assert.Equal(new[] { 12, 15, 50, 20, 0 }, player.package.grids.Take(5).Select(g => g.count));
+	}
+
+	[Fact]
+	public void SplitIntoAFullPackageDropsTheRestOnTheGround()
+	{
+		UIStorageWindow window = Open();
+		window.player.package = new StorageComponent(1, 100);
+		window.player.package.grids[0] = new StorageComponent.GRID { itemId = 1101, count = 96, stackSize = 100 };
+		Click(window.storageUI, 3, PointerEventData.InputButton.Right);
+		Assert.Equal(100, window.player.package.grids[0].count);
+		Assert.Equal(6, window.factory.groundItems[1101]);
+		Assert.Equal(10, window.storageUI.storage.grids[3].count);
 	}
 
 	[Fact]
@@ -124,9 +151,7 @@ public class StorageTests
 		grid.TransferToOther(other);
 		Assert.Equal("- - 70 20 - 50 - - - - - -", Numbers(grid));
 		Assert.Equal("30 - - 5 - - 8 - - -", Numbers(other));
-		grid.OnGridMouseDown(3, 2, false, false, window.player);
-		Assert.Equal("38 - - 5 - - - - - -", Numbers(other));
-		grid.OnGridMouseUp(3, 2, false, false, window.player);
+		Click(grid, 3, PointerEventData.InputButton.Middle);
 		Assert.Equal("- - 70 - - 50 - - - - - -", Numbers(grid));
 		Assert.Equal("58 - - 5 - - - - - -", Numbers(other));
 	}
@@ -147,6 +172,7 @@ public class StorageTests
 		player.SetHandItemInc(20);
 		grid.HandPut(player, 0);
 		Assert.Equal(new[] { 40, 80 }, new[] { grid.storage.grids[0].count, grid.storage.grids[0].inc });
+		Assert.Equal("40 - 40 20 - - - - - - - -", Numbers(grid));
 		Assert.Equal(new[] { 0, 0, 0 }, new[] { player.inhandItemId, player.inhandItemCount, player.inhandItemInc });
 		player.SetHandItemId(1101, 2000);
 		grid.HandPut(player, 0);
