@@ -98,7 +98,8 @@ namespace UnityEngine
 			}
 			if ((object)sourceObject == null)
 			{
-				Object asset = original.CopyAsset();
+				// Assets other than game objects and components (e.g. materials, textures) are copied field by field.
+				Object asset = (Object)original.MemberwiseClone();
 				asset.objectName = original.objectName + "(Clone)";
 				return (T)asset;
 			}
@@ -143,12 +144,6 @@ namespace UnityEngine
 				component.owner.components.Remove(component);
 			}
 			obj.destroyed = true;
-		}
-
-		// Assets other than game objects and components (e.g. materials, textures) are copied field by field.
-		internal virtual Object CopyAsset()
-		{
-			return (Object)MemberwiseClone();
 		}
 
 		private static void MarkTreeDestroyed(GameObject gameObject)

@@ -1,6 +1,5 @@
 // Stand-in for the Unity engine: buffers, materials, meshes, cameras, textures and sprites hold what is set on them; nothing is drawn.
 using System;
-using System.Collections.Generic;
 
 namespace UnityEngine
 {
@@ -60,36 +59,19 @@ namespace UnityEngine
 		}
 	}
 
+	// Nothing draws, so a material keeps none of what its shader is given.
 	public class Material : Object
 	{
-		private Dictionary<string, ComputeBuffer> buffers = new Dictionary<string, ComputeBuffer>();
-
-		private Dictionary<string, float> floats = new Dictionary<string, float>();
-
-		private Dictionary<string, Vector4> vectors = new Dictionary<string, Vector4>();
-
 		public void SetBuffer(string name, ComputeBuffer value)
 		{
-			buffers[name] = value;
 		}
 
 		public void SetFloat(string name, float value)
 		{
-			floats[name] = value;
 		}
 
 		public void SetVector(string name, Vector4 value)
 		{
-			vectors[name] = value;
-		}
-
-		internal override Object CopyAsset()
-		{
-			Material copy = (Material)base.CopyAsset();
-			copy.buffers = new Dictionary<string, ComputeBuffer>(buffers);
-			copy.floats = new Dictionary<string, float>(floats);
-			copy.vectors = new Dictionary<string, Vector4>(vectors);
-			return copy;
 		}
 	}
 
