@@ -69,6 +69,10 @@ public class AdvisorTipProto : Proto
             return;
         }
         this.auclip = Resources.Load<AudioClip>(this.Voice);
+        if (this.auclip == null)
+        {
+            return;
+        }
         // Sized from the clip's sample count and filled starting at offset 0.
         this.samples = new float[this.auclip.samples];
         this.auclip.GetData(this.samples, 0);

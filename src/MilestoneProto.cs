@@ -71,9 +71,8 @@ public class MilestoneProto : Proto
             Debug.LogError("EMPTY ID " + this.IconPath);
             return;
         }
-        // This load only checks that the icon exists at IconPath.
-        Sprite sprite = Resources.Load<Sprite>(this.IconPath);
-        if (sprite == null)
+        this._iconSprite = Resources.Load<Sprite>(this.IconPath);
+        if (this._iconSprite == null)
         {
             Debug.LogError("ISSUE ON Resources.Load - MilestoneProto IconPath (" + this.Name.Translate() + ", id " + this.ID.ToString() + ") not found: " + this.IconPath);
         }

@@ -17,7 +17,7 @@ public class ModelProto : Proto
     {
         get
         {
-            return "Builds/";
+            return "Builds/" + this._colliderPath;
         }
     }
 

@@ -38,13 +38,10 @@ public class SignalProto : Proto
         }
     }
 
-    /// <summary>
-    /// Only checks that the icon exists at IconPath. The loaded sprite is not stored.
-    /// </summary>
     public void Preload()
     {
-        Sprite sprite = Resources.Load<Sprite>(this.IconPath);
-        if (sprite == null)
+        this._iconSprite = Resources.Load<Sprite>(this.IconPath);
+        if (this._iconSprite == null)
         {
             Debug.LogError("ISSUE ON Resources.Load - SignalProto IconPath (" + this.name + ", id " + this.ID.ToString() + ") not found: " + this.IconPath);
         }

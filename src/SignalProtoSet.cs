@@ -9,10 +9,11 @@ public class SignalProtoSet : ProtoSet<SignalProto>
     }
 
     /// <summary>
-    /// The signal id equals protoId. signalType has no effect on it.
+    /// Each signal type takes its own block of ids (proto ids fit in a short), and protoId lies
+    /// within it.
     /// </summary>
     public static int SignalId(ESignalType signalType, int protoId)
     {
-        return protoId;
+        return (int)signalType * 32768 + protoId;
     }
 }

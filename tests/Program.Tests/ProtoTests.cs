@@ -77,6 +77,7 @@ public class ProtoTests : IDisposable
 		Assert.False(strings.Exist("未知物品"));
 		Assert.False(strings.Exist("Local"));
 		Assert.Equal(42, SignalProtoSet.SignalId(default(ESignalType), 42));
+		Assert.NotEqual(SignalProtoSet.SignalId(default(ESignalType), 42), SignalProtoSet.SignalId((ESignalType)1, 42));
 	}
 
 	[Fact]
@@ -95,6 +96,7 @@ public class ProtoTests : IDisposable
 		model.Free();
 		Assert.Null(model.prefabDesc);
 		Assert.False(model.prewarmed);
+		Assert.Equal("Builds/mesh", new ModelProto { _colliderPath = "mesh" }.ColliderPath);
 	}
 
 	[Fact]
@@ -146,6 +148,9 @@ public class ProtoTests : IDisposable
 		tip.Voice = "voice/none";
 		tip.Preload();
 		Assert.Same(samples, tip.samples);
+		AdvisorTipProto mute = new AdvisorTipProto { Voice = "voice/none" };
+		mute.Preload();
+		Assert.Null(mute.samples);
 	}
 
 	[Theory]
@@ -173,10 +178,14 @@ public class ProtoTests : IDisposable
 		EffectEmitterProto empty = new EffectEmitterProto { PrefabPath = "fx/empty" };
 		empty.Preload();
 		Assert.Null(empty.emitter);
-		new MilestoneProto { Name = "蓄电器", ID = 1, IconPath = "icons/a" }.Preload();
+		MilestoneProto milestone = new MilestoneProto { Name = "蓄电器", ID = 1, IconPath = "icons/a" };
+		milestone.Preload();
+		Assert.NotNull(milestone.iconSprite);
 		new MilestoneProto { Name = "蓄电器", ID = 2, IconPath = "icons/b" }.Preload();
 		new MilestoneProto { IconPath = "" }.Preload();
-		new SignalProto { ID = 3, IconPath = "icons/a" }.Preload();
+		SignalProto signal = new SignalProto { ID = 3, IconPath = "icons/a" };
+		signal.Preload();
+		Assert.NotNull(signal.iconSprite);
 		new SignalProto { name = "sig", ID = 4, IconPath = "icons/c" }.Preload();
 		Assert.Equal(new[]
 		{
