@@ -17,6 +17,14 @@ public static class UIItemPicker
 		onReturn = _onReturn;
 	}
 
+	public static bool isOpened
+	{
+		get
+		{
+			return onReturn != null;
+		}
+	}
+
 	/// <summary>
 	/// An item the filter refuses cannot be picked; otherwise the return callback takes it, and the
 	/// picker closes when the callback accepts it.

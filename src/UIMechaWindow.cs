@@ -75,18 +75,21 @@ public class UIMechaWindow : ManualBehaviour
 			int num = this.mecha.reactorStorage.itemId;
 			if (num <= 0)
 			{
-				UIItemPicker.Popup(this.rectTrans.anchoredPosition, (x) => ItemProto.fuelMask[x.ID] == 1, delegate(ItemProto x)
+				if (!UIItemPicker.isOpened)
 				{
-					if (this.mecha.reactorStorage.itemId > 0)
+					UIItemPicker.Popup(this.rectTrans.anchoredPosition, (x) => ItemProto.fuelMask[x.ID] == 1, delegate(ItemProto x)
 					{
-						return false;
-					}
-					mainPlayer.SetReactorItem(x);
-					UIRealtimeTip.Popup("成功添加核心能源".Translate(), false, 0);
-					mainPlayer.controller.actionInspect.stageCursor = 5;
-					VFAudio.Create("equip-fuel", null, Vector3.zero, true, 4, -1, -1L);
-					return true;
-				});
+						if (this.mecha.reactorStorage.itemId > 0)
+						{
+							return false;
+						}
+						mainPlayer.SetReactorItem(x);
+						UIRealtimeTip.Popup("成功添加核心能源".Translate(), false, 0);
+						mainPlayer.controller.actionInspect.stageCursor = 5;
+						VFAudio.Create("equip-fuel", null, Vector3.zero, true, 4, -1, -1L);
+						return true;
+					});
+				}
 				num = 1003;
 			}
 			this.reactorIconSprite.overrideSprite = LDB.items.Select(num).iconSprite;
@@ -225,7 +228,7 @@ public class UIMechaWindow : ManualBehaviour
 		object obj3 = " P=10.4 m/s";
 		text.text = ((double)GameMain.history.walkPowerRate * obj * (double)GameMain.history.techSpeed).ToString("N0") + this.prop2str + obj2 + "\n" + "降落伞降落速度最低".Translate() + obj3 + ": " + (10.4000015258789 * Math.Sqrt(obj)).ToString("#.#") + "m/s";
 		this.propValue3.text = this.prop3str.ToString();
-		this.propValue3.color = ((GameMain.history.miningCostRate <= 0.600100004673004) ? new Color(1f, 1f, 0.3019608f, this.propValue3.color.a) : new Color(1f, 1f, 0.3019608f, this.propValue3.color.a));
+		this.propValue3.color = ((GameMain.history.miningCostRate <= 0.600100004673004) ? new Color(1f, 1f, 0.3019608f, this.propValue3.color.a) : new Color(1f, 1f, 0.3019608f, this.propValue3.color.a * 0.5f));
 		this.propValue4.text = this.prop4str.ToString();
 		this.propValue4.color = ((GameMain.history.buildSpeedScale > 1f) ? new Color(1f, 1f, 0.3019608f, this.propValue4.color.a) : new Color(1f, 1f, 0.3019608f, this.propValue4.color.a * 0.5f));
 		this.propValue5.text = this.prop5str.ToString();

@@ -59,6 +59,9 @@ public class MechaTests
 		window._Update();
 		Assert.Equal("0/50", window.totalFuelText.text);
 		Assert.Equal(window.redTextColor, window.totalFuelText.color);
+		System.Func<ItemProto, bool> picker = UIItemPicker.onReturn;
+		window._Update();
+		Assert.Same(picker, UIItemPicker.onReturn);
 		Assert.False(UIItemPicker.Pick(LDB.items.Select(1001)));
 		Assert.Equal(0, reactor.itemId);
 		Assert.True(UIItemPicker.Pick(LDB.items.Select(1003)));
