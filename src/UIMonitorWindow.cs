@@ -89,7 +89,7 @@ public class UIMonitorWindow : ManualBehaviour
 		if (this.monitorAvailable)
 		{
 			this.spawnGroup.SetActive(true);
-			PowerConsumerComponent powerConsumerComponent = this.factory.powerSystem.consumerPool[this.factory.entityPool[this.monitorId].powerConId];
+			PowerConsumerComponent powerConsumerComponent = this.factory.powerSystem.consumerPool[this.factory.entityPool[this.factory.factorySystem.minerPool[this.monitorId].entityId].powerConId];
 			this.spawnToggle.isOn = (powerConsumerComponent.requiredEnergy > 0L);
 		}
 		else
@@ -168,7 +168,7 @@ public class UIMonitorWindow : ManualBehaviour
 
 	public void OnTagSelectButtonRightClick(int obj)
 	{
-		this.factory.factorySystem.minerFilters[this.monitorId] = -1;
+		this.OnTagItemPickerReturn(0);
 		this.RefreshMonitorWindow();
 	}
 
@@ -207,7 +207,7 @@ public class UIMonitorWindow : ManualBehaviour
 	{
 		if (this.monitorAvailable && !this.event_lock)
 		{
-			ref PowerConsumerComponent ptr = ref this.factory.powerSystem.consumerPool[this.factory.entityPool[this.monitorId].powerConId];
+			ref PowerConsumerComponent ptr = ref this.factory.powerSystem.consumerPool[this.factory.entityPool[this.factory.factorySystem.minerPool[this.monitorId].entityId].powerConId];
 			ptr.requiredEnergy = ((this.spawnToggle.isOn && ptr.idleCursor == 0) ? ptr.workEnergyPerTick : 0L);
 		}
 	}

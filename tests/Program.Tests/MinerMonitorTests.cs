@@ -200,6 +200,8 @@ public class MinerMonitorTests
 		PlanetFactory factory = NewGame();
 		UIMonitorWindow window = OpenMonitor(factory);
 		ref PowerConsumerComponent consumer = ref factory.powerSystem.consumerPool[1];
+		factory.entityPool = new EntityData[] { default, default, new EntityData { powerConId = 1 } };
+		factory.factorySystem.minerPool[1].entityId = 2;
 		window.monitorId = 1;
 		Assert.True(window.spawnGroup.activeSelf);
 		Assert.True(window.spawnToggle.isOn);
@@ -245,7 +247,7 @@ public class MinerMonitorTests
 		Assert.True(UISignalPicker.filter(401));
 		filters[1] = 5;
 		window.OnTagSelectButtonRightClick(0);
-		Assert.Equal(-1, filters[1]);
+		Assert.Equal(5, filters[1]);
 		UIColorPickPanel.Popup(null, null, null);
 		window.OnPassColorButtonClick(1);
 		Assert.Null(UIColorPickPanel.onReturn);
