@@ -275,7 +275,11 @@ public class UILoadGameWindow : ManualBehaviour
 
 	public void LoadSelectedGame()
 	{
-		UIMessageBox.Show("读取存档".Translate(), "是否要读取以下存档".Translate() + "<i>" + this.selected.planetName.text + "</i>", "载入存档".Translate(), "取消".Translate(), 1, new UIMessageBox.Response(this.DoLoadSelectedGame), new UIMessageBox.Response(this._Close));
+		if (this.selected == null)
+		{
+			return;
+		}
+		UIMessageBox.Show("读取存档".Translate(), "是否要读取以下存档".Translate() + "<i>" + this.selected.planetName.text + "</i>", "载入存档".Translate(), "取消".Translate(), 1, new UIMessageBox.Response(this.DoLoadSelectedGame), null);
 	}
 
 	public void DoLoadSelectedGame()
@@ -309,6 +313,10 @@ public class UILoadGameWindow : ManualBehaviour
 
 	public void OnShowClick(int obj)
 	{
+		if (this.selected == null)
+		{
+			return;
+		}
 		string directoryName = Path.GetDirectoryName(Path.Combine(VFSave.genericSaveFolder, this.selected.file));
 		directoryName = directoryName.Replace("/", "\\");
 		System.Diagnostics.Process.Start("explorer.exe", directoryName);

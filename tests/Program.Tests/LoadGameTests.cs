@@ -128,14 +128,17 @@ public class LoadGameTests : IDisposable
 	}
 
 	[Fact]
-	public void SecondAnswerAndCancelCloseWithoutLoading()
+	public void NoSelectionDoesNothingSecondAnswerClosesTheBoxAndCancelTheWindowWithoutLoading()
 	{
 		UILoadGameWindow window = Open();
+		window.loadButton.OnPointerClick(null);
+		window.showButton.OnPointerClick(null);
+		Assert.Null(UIMessageBox.showing);
 		window.entries[0].OnPointerDown(null);
 		window.loadButton.OnPointerClick(null);
 		UIMessageBox.showing.OnButton2Click();
-		Assert.False(window.gameObject.activeSelf);
-		window._Open();
+		Assert.True(window.gameObject.activeSelf);
+		Assert.Same(window.entries[0], window.selected);
 		window.cancelButton.OnPointerClick(null);
 		Assert.False(window.gameObject.activeSelf);
 		Assert.Null(DSPGame.LoadFile);
