@@ -288,6 +288,7 @@ public class UILoadGameWindow : ManualBehaviour
 		string fileName = Path.Combine(VFSave.genericSaveFolder, file);
 		GameDesc gameDesc = GameSave.ReadGameDescAtPath(fileName);
 		base._Close();
+		this.loadWithSandboxTools = false;
 		if (this.loadSandboxGroup.activeSelf && this.loadSandboxToggle.isOn)
 		{
 			this.loadWithSandboxTools = true;

@@ -111,6 +111,12 @@ public class LoadGameTests : IDisposable
 		Assert.True(UIGame.loadSandboxTools);
 		Assert.False(window.gameObject.activeSelf);
 		Assert.Null(UIMessageBox.showing);
+		window._Open();
+		window.entries[0].OnPointerDown(null);
+		window.loadButton.OnPointerClick(null);
+		UIMessageBox.showing.OnButton1Click();
+		Assert.Equal("a.json", DSPGame.LoadFile);
+		Assert.False(UIGame.loadSandboxTools);
 	}
 
 	[Fact]
