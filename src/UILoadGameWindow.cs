@@ -187,8 +187,8 @@ public class UILoadGameWindow : ManualBehaviour
 		int displayWidth = Screen.width;
 		int displayHeight = Screen.height;
 		Vector3 vector;
-		vector.x = parent.localScale.x * 1072f / displayHeight;
-		vector.y = parent.localScale.y * 600f / displayWidth;
+		vector.x = parent.localScale.x * 1072f / displayWidth;
+		vector.y = parent.localScale.y * 600f / displayHeight;
 		vector.z = 1f;
 		this.scrollViewportRect.localScale = vector;
 		this.scrollVbarRect.localScale = vector;
@@ -209,7 +209,7 @@ public class UILoadGameWindow : ManualBehaviour
 				UIGameSaveEntry uigameSaveEntry = this.CreateEntry(this.entries.Count, 0, gameDesc.name);
 				uigameSaveEntry.planetName.text = gameDesc.rawData.planetConfig.displayName;
 				uigameSaveEntry.sectorCounter.set(gameDesc.rawData.factoryCount);
-				uigameSaveEntry.rect.localPosition = new Vector3(5f, (0 - 120) * this.entries.Count - 5, 0f);
+				uigameSaveEntry.rect.localPosition = new Vector3(5f, (0 - 120) * (this.entries.Count - 1) - 5, 0f);
 				if (string.IsNullOrEmpty(gameDesc.rawData.dysonSpherePlanetName) || gameDesc.rawData.dysonSpherePlanetName == gameDesc.rawData.planetConfig.displayName)
 				{
 					uigameSaveEntry.rect.sizeDelta = new Vector2(540f, 90f);

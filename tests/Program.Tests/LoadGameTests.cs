@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using UnityEngine;
 using Xunit;
 
 public class LoadGameTests : IDisposable
@@ -59,12 +60,17 @@ public class LoadGameTests : IDisposable
 		Assert.Equal("7", tellus.sectorCounter.text);
 		Assert.Equal("41:40:00", tellus.time.text);
 		Assert.Equal("9,000,000", tellus.gameTickString.text);
-		Assert.Equal(-245f, tellus.rect.localPosition.y);
+		Assert.Equal(-5f, window.entries[0].rect.localPosition.y);
+		Assert.Equal(-125f, tellus.rect.localPosition.y);
 		Assert.Equal(120f, tellus.rect.sizeDelta.y);
 		Assert.Equal(90f, window.entries[0].rect.sizeDelta.y);
 		Assert.True(window.loadSandboxGroup.activeSelf);
 		Assert.False(window.emptyTipText.activeSelf);
 		Assert.Equal(-165f, window.propertyContentRect.anchoredPosition.y);
+		Screen.width = 1920;
+		Screen.height = 1080;
+		window._Update();
+		Assert.Equal(new Vector3(1072f / 1920f, 600f / 1080f, 1f), window.scrollViewportRect.localScale);
 	}
 
 	[Fact]
