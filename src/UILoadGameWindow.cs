@@ -106,6 +106,10 @@ public class UILoadGameWindow : ManualBehaviour
 
 	public void ReadScreenShotTexture(byte[] buffer)
 	{
+		if (this.screenShotTex != null)
+		{
+			UnityEngine.Object.Destroy(this.screenShotTex);
+		}
 		this.screenShotTex = VFScreenshot.FileCacheToTexture2D(buffer);
 		this.screenShotImage.texture = this.screenShotTex;
 	}
@@ -132,6 +136,10 @@ public class UILoadGameWindow : ManualBehaviour
 
 	public override void _OnDestroy()
 	{
+		if (this.screenShotTex != null)
+		{
+			UnityEngine.Object.Destroy(this.screenShotTex);
+		}
 	}
 
 	public override void _OnRegEvent()
