@@ -112,7 +112,7 @@ public static class Program
 	public static UIStatisticsWindow BuildStatisticsWindow()
 	{
 		UIStatisticsWindow window = Scene.Build<UIStatisticsWindow>();
-		window.productSortBox.Init(0, new string[] { "Ascending", "Descending", "Default" }, null);
+		window.productSortBox.Init(0, new string[] { "Default", "Descending", "Ascending" }, null);
 		window.productTimeBox.name = "time-box";
 		window.productTimeBox.Init(0, new string[] { "1 min", "10 min", "1 h", "10 h", "100 h", "Total" }, null);
 		window.productAstroBox.name = "astro-box";

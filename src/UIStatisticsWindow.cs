@@ -589,7 +589,7 @@ public class UIStatisticsWindow : ManualBehaviour
 
 	public void SortBoxToValue()
 	{
-		sortMethod = 2 - productSortBox.ItemIndex;
+		sortMethod = (productSortBox.ItemIndex < 3) ? productSortBox.ItemIndex : sortMethod;
 		ValueToSortBox();
 	}
 
@@ -610,14 +610,14 @@ public class UIStatisticsWindow : ManualBehaviour
 
 	public void ValueToAstroBox()
 	{
-		astroBox.ItemIndex = ((astroFilter < 0) ? astroFilter : (astroFilter + 1));
+		astroBox.ItemIndex = ((astroFilter < 0) ? 0 : ((astroFilter == 0) ? GameMain.data.mainPlayer.planetId : astroFilter));
 	}
 
 	public void AstroBoxToValue()
 	{
 		if (tabIndex != 0 && astroBox.ItemIndex <= 0)
 		{
-			astroFilter = astroBox.ItemIndex;
+			astroFilter = astroBox.ItemIndex - 1;
 		}
 		else if (astroBox.ItemIndex <= 0)
 		{
@@ -625,7 +625,7 @@ public class UIStatisticsWindow : ManualBehaviour
 		}
 		else if (astroBox.ItemIndex == 5)
 		{
-			astroFilter = 1;
+			astroFilter = astroBox.ItemIndex;
 		}
 		else if (astroBox.ItemIndex >= 3)
 		{
@@ -633,7 +633,7 @@ public class UIStatisticsWindow : ManualBehaviour
 		}
 		else
 		{
-			astroFilter = astroBox.ItemIndex - 1;
+			astroFilter = astroBox.ItemIndex;
 		}
 		ValueToAstroBox();
 	}
@@ -707,7 +707,7 @@ public class UIStatisticsWindow : ManualBehaviour
 					break;
 				}
 				statGroupCursor++;
-				if (factoryIndex == GameMain.data.mainPlayer.planetId)
+				if (astroFilter != -1 && factoryIndex == GameMain.data.mainPlayer.planetId)
 				{
 					astroFilter = 0;
 				}

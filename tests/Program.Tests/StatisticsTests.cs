@@ -119,22 +119,21 @@ public class StatisticsTests
 		w.SortBoxToValue();
 		Assert.Equal(1, w.sortMethod);
 		Assert.Equal("Online Descending", w.productSortBox.Items.Last());
-		w.productSortBox.ItemIndex = 2;
+		w.productSortBox.ItemIndex = 3;
+		w.SortBoxToValue();
+		Assert.Equal((1, 4), (w.sortMethod, w.productSortBox.Items.Count));
+		w.productSortBox.ItemIndex = 0;
 		w.SortBoxToValue();
 		Assert.Equal((0, 3), (w.sortMethod, w.productSortBox.Items.Count));
 		w.timeBox.ItemIndex = 4;
 		w.TimeBoxToValue();
 		Assert.Equal(4, w.timeLevel);
-		w.astroBox.ItemIndex = 2;
+		w.astroBox.ItemIndex = 1;
 		w.AstroBoxToValue();
-		Assert.Equal((1, 2), (w.astroFilter, w.astroBox.ItemIndex));
-		w.astroBox.ItemIndex = 5;
-		w.AstroBoxToValue();
-		Assert.Equal(1, w.astroFilter);
-		w.tabIndex = 0;
+		Assert.Equal((1, 1), (w.astroFilter, w.astroBox.ItemIndex));
 		w.astroBox.ItemIndex = 0;
 		w.AstroBoxToValue();
-		Assert.Equal((-1, -1), (w.astroFilter, w.astroBox.ItemIndex));
+		Assert.Equal((-1, 0), (w.astroFilter, w.astroBox.ItemIndex));
 	}
 
 	[Fact]
@@ -179,7 +178,7 @@ public class StatisticsTests
 	}
 
 	[Fact]
-	public void ListOfThePlayersPlanetIsShownAgainAfterItsFirstCompute()
+	public void ListOfThePlayersPlanetIsShownAgainAndTheGalaxyListsEveryFactory()
 	{
 		UIStatisticsWindow w = NewWindow();
 		GameMain.data.mainPlayer.planetId = 1;
@@ -192,6 +191,10 @@ public class StatisticsTests
 		w.OnItemChange();
 		Assert.Equal(new[] { 1001, 1101 }, Shown(w));
 		Assert.Equal(72000, w.entryList.entryDatas[0].production);
+		w.astroFilter = -1;
+		w.OnItemChange();
+		Assert.Equal(new[] { 1001, 1003, 1101 }, Shown(w));
+		Assert.Equal(-1, w.astroFilter);
 	}
 
 	[Fact]
