@@ -89,7 +89,7 @@ namespace DSP_Battle
 			{
 				timeLevel = 0;
 			}
-			if ((timeLevel == 4 || timeLevel == 5) && this.lastTimeLevel != timeLevel && this.entryData.detail != null)
+			if ((timeLevel == 4 || timeLevel == 5) && this.entryData.detail != null)
 			{
 				long peak = this.ComputePeak(this.entryData.detail);
 				GameStatData statData = GameMain.statistics.production.factoryStatPool[GameStatData.followFactoryId % GameMain.statistics.production.factoryStatPool.Length];
@@ -268,7 +268,7 @@ namespace DSP_Battle
 						}
 						score *= 0.6f;
 						score = 1f - 1f / (1f + 10f * score + 90f * score * score + 729f * score * score * score);
-						num13 = Mathf.Min((int)(score * 100f), 97);
+						score = Mathf.Min(score * 100f, 97f);
 					}
 
 					UniverseSimulatorLink.Insufficient insufficient = issue as UniverseSimulatorLink.Insufficient;

@@ -103,9 +103,11 @@ public class ProductEntryTests
 		UpdateAt(entry, 4);
 		Assert.Equal(new[] { "1200.00", "150.00", "600", "/7200" }, new[] { entry.productText.text, entry.consumeText.text, entry.accumulatedText.text, entry.peakText.text });
 		Assert.Equal(entry.productColor, entry.productText.color);
-		Assert.DoesNotContain(Note(entry).alertIndicators, (UnityEngine.UI.Image image) => image.gameObject.activeSelf);
+		Assert.True(Note(entry).alertIndicators[0].gameObject.activeSelf);
 		Assert.Equal("", ((Program.Tip)Note(entry).tooltips[0]).tipText);
 		Record(300, 600);
+		UpdateAt(entry, 4);
+		Assert.Equal("600.00", entry.consumeText.text);
 		UpdateAt(entry, 5);
 		Assert.Equal(new[] { "1500.0", "600.0", "/7200" }, new[] { entry.productText.text, entry.consumeText.text, entry.peakText.text });
 		Assert.True(Note(entry).alertIndicators[2].gameObject.activeSelf);
