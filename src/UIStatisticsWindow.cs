@@ -306,7 +306,7 @@ public class UIStatisticsWindow : ManualBehaviour
 
 	public void OnGameBegin()
 	{
-		if (astroFilter < 1 || astroFilter > 4)
+		if (astroFilter < -1 || astroFilter > 4)
 		{
 			astroFilter = 1;
 		}
@@ -719,7 +719,7 @@ public class UIStatisticsWindow : ManualBehaviour
 
 	public void ComputeFirstHalfDetail(int lastCursor, int lvlen, int cur, int[] detail, long[] targetDetail)
 	{
-		long num = (int)targetDetail[0];
+		long num = targetDetail[0];
 		for (int i = 0; i < lvlen - 4 - 1; i++)
 		{
 			num = (targetDetail[i + 1] = num - detail[lvlen - 4 - i - cur - 1]);

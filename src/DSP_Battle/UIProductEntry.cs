@@ -252,7 +252,7 @@ namespace DSP_Battle
 				if (notificationData != null && notificationData.active)
 				{
 					UniverseSimulatorLink.Instance.GetEvalResult(UniverseSimulatorLink.getPrivateInstanceField<GameStatData>(typeof(NotificationUnit), notificationData.triggers[num13], "statData"), itemId, out float score, out LimitedOrInsufficient issue);
-					if (score <= 0f)
+					if (score < 0f)
 					{
 						num13 = (int)Mathf.Min((float)((int)Math.Log10((double)(-(double)score)) + 3), (float)(notificationData.alertIndicators.Length - 1));
 					}
