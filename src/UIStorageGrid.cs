@@ -189,11 +189,11 @@ public class UIStorageGrid : ManualBehaviour
 				}
 				else
 				{
-					if (tip == null)
+					if (tip == null && mouseInTime >= showTipsDelay)
 					{
 						tip = UIItemTip.Popup(storage.grids[mouseOnGridIndex].itemId, storage.grids[mouseOnGridIndex].itemEaten, storage.grids[mouseOnGridIndex].itemRot, contentRect, tipAnchor, tipOffset);
 					}
-					if (mouseInTime < 0f)
+					if (tip != null)
 					{
 						UIItemTip itemTip = tip;
 						int itemId = storage.grids[mouseOnGridIndex].itemId;
@@ -300,6 +300,7 @@ public class UIStorageGrid : ManualBehaviour
 		{
 			iconIndexBuffer.Release();
 			iconIndexBuffer = null;
+			SetForceRefresh();
 		}
 	}
 
@@ -649,12 +650,13 @@ public class UIStorageGrid : ManualBehaviour
 				{
 					continue;
 				}
-				if (sourceGrid.itemId == storage.grids[grid].itemId)
+				if (sourceGrid.itemId == storage.grids[grid].itemId && (targetGrid.count <= 0 || targetGrid.itemId == sourceGrid.itemId))
 				{
 					int count = targetGrid.stackSize - targetGrid.count;
 					count = ((count > sourceGrid.count) ? sourceGrid.count : count);
+					targetGrid.itemId = sourceGrid.itemId;
 					targetGrid.count += count;
-					sourceGrid.count -= count;
+					targetGrid.inc += split_inc(ref sourceGrid.count, ref sourceGrid.inc, count);
 					if (sourceGrid.count == 0)
 					{
 						sourceGrid.itemId = 0;
@@ -688,7 +690,7 @@ public class UIStorageGrid : ManualBehaviour
 			{
 				int count = (targetGrid.stackSize - targetGrid.count > sourceGrid.count) ? sourceGrid.count : (targetGrid.stackSize - targetGrid.count);
 				targetGrid.count += count;
-				sourceGrid.count -= count;
+				targetGrid.inc += split_inc(ref sourceGrid.count, ref sourceGrid.inc, count);
 				if (sourceGrid.count == 0)
 				{
 					sourceGrid.itemId = 0;
@@ -719,14 +721,14 @@ public class UIStorageGrid : ManualBehaviour
 					targetGrid.itemEaten = sourceGrid.itemEaten;
 					targetGrid.itemRot = sourceGrid.itemRot;
 					targetGrid.filter = sourceGrid.filter;
-					targetGrid.inc = sourceGrid.inc;
+					targetGrid.inc = 0;
 					targetGrid.count = 0;
 				}
 				if (targetGrid.itemId == sourceGrid.itemId)
 				{
 					int count = (targetGrid.stackSize - targetGrid.count > sourceGrid.count) ? sourceGrid.count : (targetGrid.stackSize - targetGrid.count);
 					targetGrid.count += count;
-					sourceGrid.count -= count;
+					targetGrid.inc += split_inc(ref sourceGrid.count, ref sourceGrid.inc, count);
 					if (sourceGrid.count == 0)
 					{
 						sourceGrid.itemId = 0;
@@ -760,13 +762,13 @@ public class UIStorageGrid : ManualBehaviour
 				{
 					if (targetRef.count <= 0 || targetRef.itemId == splitRef.itemId)
 					{
-						int inc = splitRef.inc;
-						split_inc(ref splitRef.count, ref inc, 10);
+						int num = (multiSplit ? (splitRef.count / 2) : splitRef.count);
+						int inc = split_inc(ref splitRef.count, ref splitRef.inc, num);
 						targetRef.itemId = splitRef.itemId;
 						if (targetRef.itemId == splitRef.itemId)
 						{
-							int inc2 = targetRef.inc;
-							split_inc(ref targetRef.count, ref inc2, targetRef.count + 10);
+							targetRef.count += num;
+							targetRef.inc += inc;
 							targetRef.itemEaten = splitRef.itemEaten;
 							targetRef.itemRot = splitRef.itemRot;
 							if (splitRef.count == 0)
@@ -786,10 +788,12 @@ public class UIStorageGrid : ManualBehaviour
 					splitRef.count = targetRef.count;
 					splitRef.inc = targetRef.inc;
 					targetRef.count = 0;
+					targetRef.inc = 0;
 					targetRef.itemId = 0;
 					targetRef.itemEaten = 0;
 					targetRef.itemRot = 0;
 				}
+				splitGrid = -1;
 				OnStorageContentChanged();
 			}
 		}
@@ -809,7 +813,7 @@ public class UIStorageGrid : ManualBehaviour
 				if (splitRef.count > 0)
 				{
 					player.package.NOTE_AddSpace_Delta(splitRef.itemId, -num);
-					player.TryAddItemToPackage(splitRef.itemId, num, splitRef.inc, throwTrash: true);
+					player.TryAddItemToPackage(splitRef.itemId, num, splitRef.inc * num / splitRef.count, throwTrash: true);
 					num -= storage.TakeItemFromGrid(splitGrid, ref splitRef.itemId, num, out _);
 					if (num > 0)
 					{
@@ -834,6 +838,7 @@ public class UIStorageGrid : ManualBehaviour
 		{
 			return 0;
 		}
+		NotifyBeforeManualChange();
 		int num = storage.TakeItemFromGrid(grid, ref storage.grids[grid].itemId, count, out var inc);
 		if (num > 0)
 		{
@@ -841,7 +846,6 @@ public class UIStorageGrid : ManualBehaviour
 			{
 				player.TryAddItemToPackage(storage.grids[grid].itemId, num, inc, throwTrash: true);
 			}
-			NotifyBeforeManualChange();
 			OnStorageContentChanged();
 		}
 		return storage.grids[grid].itemId;
@@ -874,27 +878,10 @@ public class UIStorageGrid : ManualBehaviour
 
 	public int split_inc(ref int n, ref int m, int p)
 	{
-		int num = 0;
-		int num2;
-		if (m <= 0)
-		{
-			num = (n * 10 + 1) / 11;
-			num2 = n - num;
-		}
-		else
-		{
-			num = ((m == 1 && num > 0) ? num : (num + m * (p / 10) / n + 1));
-			num2 = (m * p - num * 10) / n;
-		}
-		int num3 = ((num2 > 0) ? (num2 + 1) : 0);
-		if (num >= n)
-		{
-			num = 0;
-			num3 = 0;
-		}
-		m = num;
-		n -= num;
-		return num3;
+		int num = ((n > 0) ? (m * p / n) : 0);
+		n -= p;
+		m -= num;
+		return num;
 	}
 
 	public void NotifyBeforeManualChange()

@@ -39,18 +39,24 @@ public class StorageTests
 		return grid;
 	}
 
-	// The player moves the pointer onto slot (off the grid when negative), then presses and releases
-	// button there, holding control when asked.
-	static void Click(UIStorageGrid grid, int slot, PointerEventData.InputButton button, bool control = false)
+	// The player moves the pointer onto slot (off the grid when negative), then presses button there,
+	// holding control when asked, and releases it there or, when given, over slot to.
+	static void Click(UIStorageGrid grid, int slot, PointerEventData.InputButton button, bool control = false, int? to = null)
+	{
+		PointerEventData press = new PointerEventData { button = button };
+		VFInput.control = control;
+		Point(grid, slot);
+		grid.OnContentMouseDown(press);
+		Point(grid, to ?? slot);
+		grid.OnContentMouseUp(press);
+		VFInput.control = false;
+	}
+
+	static void Point(UIStorageGrid grid, int slot)
 	{
 		Vector3 at = slot < 0 ? new Vector3(-10f, -25f) : new Vector3(slot % grid.colCount * 50 + 25, -(slot / grid.colCount * 50 + 25));
 		Input.mousePosition = grid.rectTrans.position + at;
 		grid._Update();
-		VFInput.control = control;
-		PointerEventData press = new PointerEventData { button = button };
-		grid.OnContentMouseDown(press);
-		grid.OnContentMouseUp(press);
-		VFInput.control = false;
 	}
 
 	// Each slot's number as shown, "-" when hidden.
@@ -77,6 +83,9 @@ public class StorageTests
 		Assert.Equal("Iron ingot Filter: Iron ingot Max Stack Size is100", window.storageUI.numTexts[3].name);
 		Assert.Equal("Iron ore Locked", window.storageUI.numTexts[5].name);
 		Assert.Null(window.storageUI.transform.Find("12"));
+		window._Close();
+		window.storageId = 2;
+		Assert.Equal("30 - 70 20 - 0 - - - - - -", Numbers(window.storageUI));
 	}
 
 	[Fact]
@@ -115,7 +124,8 @@ public class StorageTests
 		Click(grid, 0, PointerEventData.InputButton.Right);
 		Assert.Equal("15 - 70 20 - 50 - - - - - -", Numbers(grid));
 		Assert.Equal(1101, player.package.grids[1].itemId);
-		Assert.Equal(15, player.package.grids[1].count);
+		Assert.Equal(new[] { 15, 30 }, new[] { player.package.grids[1].count, player.package.grids[1].inc });
+		Assert.Equal(30, grid.storage.grids[0].inc);
 		Click(grid, 2, PointerEventData.InputButton.Right, control: true);
 		Assert.Equal("15 - - 20 - 50 - - - - - -", Numbers(grid));
 		Assert.Equal(new[] { 1001, 1001 }, player.package.grids.Skip(2).Take(2).Select(g => g.itemId));
@@ -124,6 +134,20 @@ public class StorageTests
 		Click(grid, -1, PointerEventData.InputButton.Right);
 		Assert.Equal("15 - - 20 - 50 - - - - - -", Numbers(grid));
 		Assert.Equal(new[] { 12, 15, 50, 20, 0 }, player.package.grids.Take(5).Select(g => g.count));
+	}
+
+	[Fact]
+	public void RightDragMovesTheSplitOntoAnotherSlot()
+	{
+		UIStorageGrid grid = Open().storageUI;
+		StorageComponent box = grid.storage;
+		Click(grid, 0, PointerEventData.InputButton.Right, to: 1);
+		Click(grid, 3, PointerEventData.InputButton.Right, control: true, to: 1);
+		Assert.Equal("15 35 70 - - 50 - - - - - -", Numbers(grid));
+		Assert.Equal(new[] { 30, 30 }, new[] { box.grids[0].inc, box.grids[1].inc });
+		Click(grid, 4, PointerEventData.InputButton.Right, to: 1);
+		Assert.Equal("15 - 70 - 35 50 - - - - - -", Numbers(grid));
+		Assert.Equal(new[] { 0, 30 }, new[] { box.grids[1].inc, box.grids[4].inc });
 	}
 
 	[Fact]
@@ -151,9 +175,30 @@ public class StorageTests
 		grid.TransferToOther(other);
 		Assert.Equal("- - 70 20 - 50 - - - - - -", Numbers(grid));
 		Assert.Equal("30 - - 5 - - 8 - - -", Numbers(other));
+		Assert.Equal(new[] { 0, 60 }, new[] { grid.storage.grids[0].inc, otherBox.grids[0].inc });
 		Click(grid, 3, PointerEventData.InputButton.Middle);
 		Assert.Equal("- - 70 - - 50 - - - - - -", Numbers(grid));
 		Assert.Equal("58 - - 5 - - - - - -", Numbers(other));
+	}
+
+	[Fact]
+	public void MiddleButtonMovesOnlyIntoAFirstSlotOfTheSameItemOrAnEmptyOne()
+	{
+		UIStorageGrid grid = Open().storageUI;
+		StorageComponent otherBox = new StorageComponent(4, 20);
+		otherBox.grids[2] = new StorageComponent.GRID { itemId = 1101, count = 8, inc = 16, stackSize = 20 };
+		UIStorageGrid other = Grid(Scene.Build<UIStorageGrid>());
+		other.SetStorageData(otherBox);
+		Click(grid, 1, PointerEventData.InputButton.Middle, to: 0);
+		Assert.Equal("20 - 8 -", Numbers(other));
+		Assert.Equal(new[] { 20, 40 }, new[] { grid.storage.grids[0].inc, otherBox.grids[0].inc });
+		otherBox.grids[0] = new StorageComponent.GRID { itemId = 1001, count = 5, stackSize = 20 };
+		Click(grid, 0, PointerEventData.InputButton.Middle);
+		Assert.Equal("5 - 8 -", Numbers(other));
+		otherBox.grids[0] = new StorageComponent.GRID { stackSize = 20 };
+		Click(grid, 0, PointerEventData.InputButton.Middle);
+		Assert.Equal("18 - - -", Numbers(other));
+		Assert.Equal(new[] { 1101, 36 }, new[] { otherBox.grids[0].itemId, otherBox.grids[0].inc });
 	}
 
 	[Fact]
@@ -184,11 +229,17 @@ public class StorageTests
 	{
 		UIStorageGrid grid = Open().storageUI;
 		Vector3 origin = grid.rectTrans.position;
+		grid.showTipsDelay = 0.01f;
 		Input.mousePosition = origin + new Vector3(125f, -25f);
+		grid._Update();
+		Assert.Null(grid.tip);
 		grid._Update();
 		Assert.True(grid.tip.gameObject.activeSelf);
 		Assert.Equal("Iron ore", grid.tip.nameText.text);
 		Assert.Same(grid.contentRect, grid.tip.transform.parent);
+		Input.mousePosition = origin + new Vector3(25f, -25f);
+		grid._Update();
+		Assert.Equal("Iron ingot", grid.tip.nameText.text);
 		Input.mousePosition = origin + new Vector3(175f, -125f);
 		grid._Update();
 		Assert.Equal(-1, grid.mouseOnGridIndex);
