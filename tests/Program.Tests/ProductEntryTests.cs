@@ -1,7 +1,7 @@
 using DSP_Battle;
 using Xunit;
 
-// Issue 7: the mod's product entry, one line of the statistics window.
+// The mod's product entry, one line of the statistics window.
 public class ProductEntryTests
 {
 	// Factory 1 has recorded `made` and `used` iron ingots; the entry shows them, with a bump in its graph.

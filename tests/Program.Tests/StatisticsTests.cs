@@ -2,7 +2,7 @@ using System.Linq;
 using DSP_Battle;
 using Xunit;
 
-// Issue 6: the statistics window's tabs, filters, boxes and entry list.
+// The statistics window's tabs, filters, boxes and entry list.
 public class StatisticsTests
 {
 	// Two factories (stars Sol and Vega) that recorded, in the last minute, iron ore, coal and ingots
