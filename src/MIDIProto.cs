@@ -42,7 +42,7 @@ public class MIDIProto : Proto
         this.KeyRange = new Vector2[this.Key.Length];
         for (int i = 0; i < this.KeyRange.Length; i++)
         {
-            this.KeyRange[i] = new Vector2((float)this.PitchRange[i * 2], (float)this.PitchRange[i * 2 + 1]);
+            this.KeyRange[i] = new Vector2(this.PitchRange[i * 2], this.PitchRange[i * 2 + 1]);
         }
         // A zero StandardKey is logged and then falls back to 60.
         if (this.StandardKey == 0)
@@ -60,7 +60,7 @@ public class MIDIProto : Proto
     {
         for (int i = 0; i < this.KeyRange.Length; i++)
         {
-            if (this.KeyRange[i].x <= (float)_pitch && this.KeyRange[i].y >= (float)_pitch)
+            if (this.KeyRange[i].x <= _pitch && this.KeyRange[i].y >= _pitch)
             {
                 _keyIdx = i;
                 return true;
@@ -81,7 +81,7 @@ public class MIDIProto : Proto
         }
         for (int i = 0; i < this.KeyRange.Length; i++)
         {
-            if (this.KeyRange[i].x <= (float)_pitch && this.KeyRange[i].y >= (float)_pitch)
+            if (this.KeyRange[i].x <= _pitch && this.KeyRange[i].y >= _pitch)
             {
                 _key = this.Key[i];
                 _keyRange = this.KeyRange[i];
