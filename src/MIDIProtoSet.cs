@@ -33,12 +33,12 @@ public class MIDIProtoSet : ProtoSet<MIDIProto>
             {
                 return null;
             }
-            int key;
-            if (!this.nameIndices.TryGetValue(str, out key))
+            int index;
+            if (!this.nameIndices.TryGetValue(str, out index))
             {
                 return null;
             }
-            return this.dataArray[key];
+            return this.dataArray[index];
         }
     }
 }

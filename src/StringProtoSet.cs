@@ -38,12 +38,12 @@ public class StringProtoSet : ProtoSet<StringProto>
             {
                 return null;
             }
-            int key;
-            if (!this.nameIndices.TryGetValue(str, out key))
+            int index;
+            if (!this.nameIndices.TryGetValue(str, out index))
             {
                 return null;
             }
-            return this.dataArray[key];
+            return this.dataArray[index];
         }
     }
 
