@@ -89,14 +89,13 @@ public class UISandPanel : ManualBehaviour, IPointerEnterHandler, IEventSystemHa
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public override void _OnRegEvent()
 	{
-		Tweener obj = tweener;
-		obj.onPlayEnd = (Action<Tweener.Direction>)Delegate.Combine(obj.onPlayEnd, new Action<Tweener.Direction>(delegate
+		tweener.onPlayEnd += delegate
 		{
 			if (tweener.direction == Tweener.Direction.Forward)
 			{
 				tweenerEnded = true;
 			}
-		}));
+		};
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
