@@ -136,10 +136,10 @@ public class UIStorageGrid : ManualBehaviour
 	{
 		if (numTexts != null)
 		{
-			int num = numTexts.Length;
-			while (--num >= 0)
+			int i = numTexts.Length;
+			while (--i >= 0)
 			{
-				Destroy(numTexts[num].gameObject);
+				Destroy(numTexts[i].gameObject);
 			}
 		}
 		iconIndexArray = null;
@@ -174,11 +174,11 @@ public class UIStorageGrid : ManualBehaviour
 			{
 				DeactiveGridGraphic(mouseOnGridIndex);
 			}
-			Vector2 vector = rectTrans.InverseTransformPoint(Input.mousePosition);
-			if (vector.x >= 0f && vector.x < (float)(colCount * 50) && vector.y <= 0f && vector.y > (float)(-rowCount * 50))
+			Vector2 mousePos = rectTrans.InverseTransformPoint(Input.mousePosition);
+			if (mousePos.x >= 0f && mousePos.x < colCount * kGridSize && mousePos.y <= 0f && mousePos.y > -rowCount * kGridSize)
 			{
-				mouseOnX = (int)vector.x / 50;
-				mouseOnY = (int)(0f - vector.y) / 50;
+				mouseOnX = (int)mousePos.x / kGridSize;
+				mouseOnY = (int)(-mousePos.y) / kGridSize;
 				mouseOnGridIndex = mouseOnY * colCount + mouseOnX;
 				if (mouseOnGridIndex >= storage.size)
 				{
@@ -195,15 +195,8 @@ public class UIStorageGrid : ManualBehaviour
 					}
 					if (tip != null)
 					{
-						UIItemTip itemTip = tip;
-						int itemId = storage.grids[mouseOnGridIndex].itemId;
-						int itemEaten = storage.grids[mouseOnGridIndex].itemEaten;
-						int itemRot = storage.grids[mouseOnGridIndex].itemRot;
-						RectTransform parent = contentRect;
-						int anchor = tipAnchor;
-						Vector2 offset = tipOffset;
-						itemTip._Open();
-						itemTip.SetTip(itemId, itemEaten, itemRot, parent, anchor, offset);
+						tip._Open();
+						tip.SetTip(storage.grids[mouseOnGridIndex].itemId, storage.grids[mouseOnGridIndex].itemEaten, storage.grids[mouseOnGridIndex].itemRot, contentRect, tipAnchor, tipOffset);
 					}
 					mouseInTime += Time.deltaTime;
 				}
@@ -264,17 +257,17 @@ public class UIStorageGrid : ManualBehaviour
 		{
 			for (int j = 0; j < colCount; j++)
 			{
-				int num = j + i * colCount;
-				if (num >= storage.size)
+				int index = j + i * colCount;
+				if (index >= storage.size)
 				{
-					if (num < numTexts.Length && numTexts[num].gameObject.activeSelf)
+					if (index < numTexts.Length && numTexts[index].gameObject.activeSelf)
 					{
-						numTexts[num].gameObject.SetActive(value: false);
+						numTexts[index].gameObject.SetActive(value: false);
 					}
 					continue;
 				}
-				Text text = numTexts[num];
-				if (storage.bans[num])
+				Text text = numTexts[index];
+				if (storage.bans[index])
 				{
 					if (text.gameObject.activeSelf)
 					{
@@ -306,17 +299,17 @@ public class UIStorageGrid : ManualBehaviour
 
 	public void SetRectSize()
 	{
-		rectTrans.sizeDelta = new Vector2(colCount * 50, rowCount * 50);
+		rectTrans.sizeDelta = new Vector2(colCount * kGridSize, rowCount * kGridSize);
 	}
 
 	public void CreateGridGraphic(int index)
 	{
-		Transform obj = numTexts[index].transform;
-		RectTransform component = obj.GetComponent<RectTransform>();
-		int num = index % colCount;
-		int num2 = index / colCount;
-		component.anchoredPosition = new Vector2(50 * num, -50 * num2 + textYOffset);
-		obj.gameObject.SetActive(value: true);
+		Transform textTrans = numTexts[index].transform;
+		RectTransform textRect = textTrans.GetComponent<RectTransform>();
+		int col = index % colCount;
+		int row = index / colCount;
+		textRect.anchoredPosition = new Vector2(kGridSize * col, -kGridSize * row + textYOffset);
+		textTrans.gameObject.SetActive(value: true);
 	}
 
 	public void ActiveGridGraphic(int index)
@@ -338,7 +331,7 @@ public class UIStorageGrid : ManualBehaviour
 		if (!(numTexts == null))
 		{
 			int i = 0;
-			for (int num = numTexts.Length; i < num; i++)
+			for (int count = numTexts.Length; i < count; i++)
 			{
 				stateArray[i] = 1u;
 			}
@@ -347,9 +340,9 @@ public class UIStorageGrid : ManualBehaviour
 
 	public void RepositionGridGraphic(int index)
 	{
-		int num = index % colCount;
-		int num2 = index / colCount;
-		numTexts[index].rectTransform.anchoredPosition = new Vector3(50 * num, -50 * num2 + textYOffset);
+		int col = index % colCount;
+		int row = index / colCount;
+		numTexts[index].rectTransform.anchoredPosition = new Vector3(kGridSize * col, -kGridSize * row + textYOffset);
 	}
 
 	/// <summary>
@@ -375,13 +368,13 @@ public class UIStorageGrid : ManualBehaviour
 
 	public void OnStorageSizeChanged()
 	{
-		int num = ((storage.size % colCount == 0) ? (storage.size / colCount) : (storage.size / colCount + 1));
-		GameObject original = prefabNumText.gameObject;
-		if (num > 0 && numTexts != null)
+		int rows = ((storage.size % colCount == 0) ? (storage.size / colCount) : (storage.size / colCount + 1));
+		GameObject prefab = prefabNumText.gameObject;
+		if (rows > 0 && numTexts != null)
 		{
 			DeactiveAllGridGraphics();
 			int i = 0;
-			for (int num2 = numTexts.Length; i < num2; i++)
+			for (int count = numTexts.Length; i < count; i++)
 			{
 				Destroy(numTexts[i].gameObject);
 			}
@@ -403,17 +396,17 @@ public class UIStorageGrid : ManualBehaviour
 		{
 			for (int k = 0; k < colCount; k++)
 			{
-				int num3 = k + j * colCount;
-				if (num3 >= storage.size)
+				int index = k + j * colCount;
+				if (index >= storage.size)
 				{
 					break;
 				}
-				Text text = numTexts[num3] = Object.Instantiate(original, prefabNumText.transform.parent, worldPositionStays: false).GetComponent<Text>();
+				Text text = numTexts[index] = Object.Instantiate(prefab, prefabNumText.transform.parent, worldPositionStays: false).GetComponent<Text>();
 				text.color = numNormalColor;
 				text.text = "0";
-				text.gameObject.name = num3.ToString();
-				CreateGridGraphic(num3);
-				stateArray[num3] = 0u;
+				text.gameObject.name = index.ToString();
+				CreateGridGraphic(index);
+				stateArray[index] = 0u;
 			}
 		}
 		Array.Resize(ref numbers, storage.size);
@@ -426,23 +419,23 @@ public class UIStorageGrid : ManualBehaviour
 
 	public void OnStorageContentChanged()
 	{
-		bool flag = false;
+		bool hasSplit = false;
 		if (splitGrid >= 0 && splitGrid < storage.size)
 		{
-			flag = true;
+			hasSplit = true;
 		}
 		for (int i = 0; i < rowCount; i++)
 		{
 			for (int j = 0; j < colCount; j++)
 			{
-				int num = j + i * colCount;
-				if (num < storage.size)
+				int index = j + i * colCount;
+				if (index < storage.size)
 				{
-					Text text = numTexts[num];
-					StorageComponent.GRID grid = storage.grids[num];
+					Text text = numTexts[index];
+					StorageComponent.GRID grid = storage.grids[index];
 					ItemProto itemProto = LDB.items.Select(grid.itemId);
-					numbers[num] = grid.count;
-					iconIndexArray[num] = (uint)(itemProto?.iconIndex ?? 0);
+					numbers[index] = grid.count;
+					iconIndexArray[index] = (uint)(itemProto?.iconIndex ?? 0);
 					if (itemProto != null)
 					{
 						strb.Append(itemProto.name);
@@ -469,12 +462,12 @@ public class UIStorageGrid : ManualBehaviour
 						strb.Append("Max Stack Size is".Translate());
 						strb.AppendInvariant(grid.stackSize);
 					}
-					if (storage.bans[num])
+					if (storage.bans[index])
 					{
 						strb.Append("Locked".Translate());
 					}
 					text.color = ((grid.count > 0) ? numNormalColor : numLackColor);
-					if (!storage.bans[num])
+					if (!storage.bans[index])
 					{
 						text.text = grid.count.ToString();
 					}
@@ -483,10 +476,10 @@ public class UIStorageGrid : ManualBehaviour
 						text.gameObject.name = strb.ToString();
 					}
 					strb.Length = 0;
-					text.gameObject.SetActive(grid.count > 0 || num == splitGrid);
-					if (flag)
+					text.gameObject.SetActive(grid.count > 0 || index == splitGrid);
+					if (hasSplit)
 					{
-						if (num == splitGrid)
+						if (index == splitGrid)
 						{
 							text.text = multiSplit ? (grid.count / 2).ToString() : 1.ToString();
 							if (text.text == "0")
@@ -533,8 +526,7 @@ public class UIStorageGrid : ManualBehaviour
 		}
 		if (splitGrid >= 0 && splitGrid < numTexts.Length)
 		{
-			Text text = numTexts[splitGrid];
-			text.text = storage.grids[splitGrid].count.ToString();
+			numTexts[splitGrid].text = storage.grids[splitGrid].count.ToString();
 		}
 		mouseOnX = -1;
 		mouseOnY = -1;
@@ -608,26 +600,26 @@ public class UIStorageGrid : ManualBehaviour
 		{
 			if (control)
 			{
-				Text text2 = numTexts[grid];
-				bool flag = text2.text != storage.grids[grid].count.ToString();
+				Text gridText = numTexts[grid];
+				bool showsPart = gridText.text != storage.grids[grid].count.ToString();
 				splitGrid = grid;
-				text2.text = (flag ? storage.grids[grid].count.ToString() : "1");
-				if (text2.text == "0")
+				gridText.text = (showsPart ? storage.grids[grid].count.ToString() : "1");
+				if (gridText.text == "0")
 				{
-					text2.text = "";
+					gridText.text = "";
 				}
 				multiSplit = false;
 				break;
 			}
 			Text text = numTexts[grid];
-			bool flag2 = text.text == storage.grids[grid].count.ToString();
+			bool showsAll = text.text == storage.grids[grid].count.ToString();
 			splitGrid = grid;
-			text.text = (flag2 ? (storage.grids[grid].count / 2).ToString() : storage.grids[grid].count.ToString());
+			text.text = (showsAll ? (storage.grids[grid].count / 2).ToString() : storage.grids[grid].count.ToString());
 			if (text.text == "0")
 			{
 				text.text = "";
 			}
-			multiSplit = flag2;
+			multiSplit = showsAll;
 			break;
 		}
 		case 2:
@@ -762,12 +754,12 @@ public class UIStorageGrid : ManualBehaviour
 				{
 					if (targetRef.count <= 0 || targetRef.itemId == splitRef.itemId)
 					{
-						int num = (multiSplit ? (splitRef.count / 2) : splitRef.count);
-						int inc = split_inc(ref splitRef.count, ref splitRef.inc, num);
+						int moveCount = (multiSplit ? (splitRef.count / 2) : splitRef.count);
+						int inc = split_inc(ref splitRef.count, ref splitRef.inc, moveCount);
 						targetRef.itemId = splitRef.itemId;
 						if (targetRef.itemId == splitRef.itemId)
 						{
-							targetRef.count += num;
+							targetRef.count += moveCount;
 							targetRef.inc += inc;
 							targetRef.itemEaten = splitRef.itemEaten;
 							targetRef.itemRot = splitRef.itemRot;
@@ -809,16 +801,16 @@ public class UIStorageGrid : ManualBehaviour
 			if (storage.grids[splitGrid].count > 1 || (storage.grids[splitGrid].count == 1 && !multiSplit))
 			{
 				ref StorageComponent.GRID splitRef = ref storage.grids[splitGrid];
-				int num = ((!multiSplit) ? splitRef.count : (splitRef.count / 2));
+				int takeCount = ((!multiSplit) ? splitRef.count : (splitRef.count / 2));
 				if (splitRef.count > 0)
 				{
-					player.package.NOTE_AddSpace_Delta(splitRef.itemId, -num);
-					player.TryAddItemToPackage(splitRef.itemId, num, splitRef.inc * num / splitRef.count, throwTrash: true);
-					num -= storage.TakeItemFromGrid(splitGrid, ref splitRef.itemId, num, out _);
-					if (num > 0)
+					player.package.NOTE_AddSpace_Delta(splitRef.itemId, -takeCount);
+					player.TryAddItemToPackage(splitRef.itemId, takeCount, splitRef.inc * takeCount / splitRef.count, throwTrash: true);
+					takeCount -= storage.TakeItemFromGrid(splitGrid, ref splitRef.itemId, takeCount, out _);
+					if (takeCount > 0)
 					{
-						player.package.NOTE_AddSpace_Delta(splitRef.itemId, num);
-						player.TryRemoveItemFromPackage(splitRef.itemId, num);
+						player.package.NOTE_AddSpace_Delta(splitRef.itemId, takeCount);
+						player.TryRemoveItemFromPackage(splitRef.itemId, takeCount);
 					}
 				}
 			}
@@ -839,12 +831,12 @@ public class UIStorageGrid : ManualBehaviour
 			return 0;
 		}
 		NotifyBeforeManualChange();
-		int num = storage.TakeItemFromGrid(grid, ref storage.grids[grid].itemId, count, out var inc);
-		if (num > 0)
+		int taken = storage.TakeItemFromGrid(grid, ref storage.grids[grid].itemId, count, out var inc);
+		if (taken > 0)
 		{
-			if (num > 0 && player.package.NOTE_AddSpace_Delta(storage.grids[grid].itemId, -num))
+			if (taken > 0 && player.package.NOTE_AddSpace_Delta(storage.grids[grid].itemId, -taken))
 			{
-				player.TryAddItemToPackage(storage.grids[grid].itemId, num, inc, throwTrash: true);
+				player.TryAddItemToPackage(storage.grids[grid].itemId, taken, inc, throwTrash: true);
 			}
 			OnStorageContentChanged();
 		}
@@ -862,12 +854,12 @@ public class UIStorageGrid : ManualBehaviour
 		{
 			return;
 		}
-		int num = ((count <= 0) ? player.inhandItemCount : count);
+		int putCount = ((count <= 0) ? player.inhandItemCount : count);
 		int inhandItemInc = player.inhandItemInc;
-		if (!storage.AddItem(itemId, num, inhandItemInc, out _, out var incSupplement, useBan: false))
+		if (!storage.AddItem(itemId, putCount, inhandItemInc, out _, out var incSupplement, useBan: false))
 		{
-			inhandItemInc = incSupplement / num;
-			if (player.DecreaseInHandItemCount(num, ref incSupplement))
+			inhandItemInc = incSupplement / putCount;
+			if (player.DecreaseInHandItemCount(putCount, ref incSupplement))
 			{
 				NotifyBeforeManualChange();
 				player.package.NOTE_AddSpace_Delta(itemId, inhandItemInc - incSupplement);
@@ -878,10 +870,10 @@ public class UIStorageGrid : ManualBehaviour
 
 	public int split_inc(ref int n, ref int m, int p)
 	{
-		int num = ((n > 0) ? (m * p / n) : 0);
+		int incShare = ((n > 0) ? (m * p / n) : 0);
 		n -= p;
-		m -= num;
-		return num;
+		m -= incShare;
+		return incShare;
 	}
 
 	public void NotifyBeforeManualChange()
