@@ -57,7 +57,7 @@ public class UIStorageWindow : ManualBehaviour
 	public override bool _OnInit()
 	{
 		bansValueText.text = history.logisticStorageBansLength.ToString();
-		bansSlider.value = (float)history.logisticStorageBansLength / 8f;
+		bansSlider.value = history.logisticStorageBansLength / 8f;
 		storageUI.primary = true;
 		return true;
 	}
@@ -113,8 +113,7 @@ public class UIStorageWindow : ManualBehaviour
 		if (!eventLock)
 		{
 			NotifyBeforeManualChange();
-			int logisticStorageBansLength = (int)(bansSlider.value * 8f);
-			history.logisticStorageBansLength = logisticStorageBansLength;
+			history.logisticStorageBansLength = (int)(bansSlider.value * 8f);
 			bansValueText.text = history.logisticStorageBansLength.ToString();
 			if (storageUI.storage != null)
 			{
