@@ -84,15 +84,15 @@ public class StorageComponent
 				{
 					continue;
 				}
-				int num = Math.Min(count, grid.stackSize - grid.count);
-				if (num > 0)
+				int fit = Math.Min(count, grid.stackSize - grid.count);
+				if (fit > 0)
 				{
-					int numInc = remainInc * num / count;
+					int fitInc = remainInc * fit / count;
 					grid.itemId = itemId;
-					grid.count += num;
-					grid.inc += numInc;
-					count -= num;
-					remainInc -= numInc;
+					grid.count += fit;
+					grid.inc += fitInc;
+					count -= fit;
+					remainInc -= fitInc;
 				}
 			}
 		}
@@ -167,17 +167,17 @@ public class StorageComponent
 			while (count > 0 && k < size)
 			{
 				ref GRID grid = ref grids[k++];
-				int num = Math.Min(count, grid.stackSize);
-				if (num > 0)
+				int fit = Math.Min(count, grid.stackSize);
+				if (fit > 0)
 				{
-					int numInc = inc * num / count;
+					int fitInc = inc * fit / count;
 					grid.itemId = item.itemId;
-					grid.count = num;
-					grid.inc = numInc;
+					grid.count = fit;
+					grid.inc = fitInc;
 					grid.itemEaten = item.itemEaten;
 					grid.itemRot = item.itemRot;
-					count -= num;
-					inc -= numInc;
+					count -= fit;
+					inc -= fitInc;
 				}
 			}
 		}
