@@ -306,16 +306,16 @@ public class UIStatisticsWindow : ManualBehaviour
 
 	public void OnGameBegin()
 	{
-		if (astroFilter < -1 || astroFilter > 4)
+		if (astroFilter < ALL_GALAXY || astroFilter > 4)
 		{
 			astroFilter = 1;
 		}
 		lastAstroFilter = astroFilter;
 		tabIndex %= 8;
 		lastTimeLevel = timeLevel;
-		if (sortMethod < 0 || sortMethod > 2)
+		if (sortMethod < SORT_DEFAULT || sortMethod > SORT_ASC)
 		{
-			sortMethod = 0;
+			sortMethod = SORT_DEFAULT;
 		}
 		lastSortMethod = sortMethod;
 		detailLv = 0;
@@ -347,39 +347,39 @@ public class UIStatisticsWindow : ManualBehaviour
 		horPrpUIBtn.highlighted = false;
 		switch (tabIndex)
 		{
-		case 0:
+		case MILESTONE:
 			milestonePanelUI.gameObject.SetActive(value: true);
 			verMilUIBtn.highlighted = true;
 			break;
-		case 1:
+		case PRODUCTION:
 			productPanel.SetActive(value: true);
 			verProUIBtn.highlighted = true;
 			break;
-		case 2:
+		case POWER:
 			powerPanel.SetActive(value: true);
 			verPowUIBtn.highlighted = true;
 			break;
-		case 3:
+		case RESEARCH:
 			researchPanel.SetActive(value: true);
 			verResUIBtn.highlighted = true;
 			break;
-		case 4:
+		case DYSON:
 			dysonPanel.SetActive(value: true);
 			verDysUIBtn.highlighted = true;
 			break;
-		case 5:
+		case ACHIEVEMENT:
 			horizontalTab.SetActive(value: true);
 			verticalTab.SetActive(value: false);
 			achievementPanelUI.gameObject.SetActive(value: true);
 			horAchUIBtn.highlighted = true;
 			break;
-		case 6:
+		case PERFORMANCE:
 			horizontalTab.SetActive(value: true);
 			verticalTab.SetActive(value: false);
 			performancePanel.SetActive(value: true);
 			horPrfUIBtn.highlighted = true;
 			break;
-		case 7:
+		case PROPERTY:
 			horizontalTab.SetActive(value: true);
 			verticalTab.SetActive(value: false);
 			propertyPanelUI.gameObject.SetActive(value: true);
@@ -418,9 +418,9 @@ public class UIStatisticsWindow : ManualBehaviour
 		}
 		ValueToSortBox();
 		ValueToTimeBox();
-		favoriteFilter1.highlighted = ((favoriteMask & 1) == 1);
-		favoriteFilter2.highlighted = ((favoriteMask & 2) == 2);
-		favoriteFilter3.highlighted = ((favoriteMask & 4) == 4);
+		favoriteFilter1.highlighted = ((favoriteMask & FAVORITE_1) == FAVORITE_1);
+		favoriteFilter2.highlighted = ((favoriteMask & FAVORITE_2) == FAVORITE_2);
+		favoriteFilter3.highlighted = ((favoriteMask & FAVORITE_3) == FAVORITE_3);
 		scrollRect.normalizedPosition = new Vector2(0f, 1f);
 		entryList.Clear();
 	}
@@ -439,32 +439,32 @@ public class UIStatisticsWindow : ManualBehaviour
 		horizontalTab.SetActive(value: false);
 		switch (_data)
 		{
-		case 0:
+		case MILESTONE:
 			milestonePanelUI.gameObject.SetActive(value: true);
 			break;
-		case 1:
+		case PRODUCTION:
 			productPanel.SetActive(value: true);
 			break;
-		case 2:
+		case POWER:
 			powerPanel.SetActive(value: true);
 			break;
-		case 3:
+		case RESEARCH:
 			researchPanel.SetActive(value: true);
 			break;
-		case 4:
+		case DYSON:
 			dysonPanel.SetActive(value: true);
 			break;
-		case 5:
+		case ACHIEVEMENT:
 			verticalTab.SetActive(value: false);
 			horizontalTab.SetActive(value: true);
 			achievementPanelUI.gameObject.SetActive(value: true);
 			break;
-		case 6:
+		case PERFORMANCE:
 			verticalTab.SetActive(value: false);
 			horizontalTab.SetActive(value: true);
 			performancePanel.SetActive(value: true);
 			break;
-		case 7:
+		case PROPERTY:
 			verticalTab.SetActive(value: false);
 			horizontalTab.SetActive(value: true);
 			propertyPanelUI.gameObject.SetActive(value: true);
@@ -519,34 +519,34 @@ public class UIStatisticsWindow : ManualBehaviour
 
 	public void TabButtonHighlighted()
 	{
-		verMilUIBtn.highlighted = (tabIndex == 0);
-		verProUIBtn.highlighted = (tabIndex == 1);
-		verPowUIBtn.highlighted = (tabIndex == 2);
-		verResUIBtn.highlighted = (tabIndex == 3);
-		verDysUIBtn.highlighted = (tabIndex == 4);
-		verAchUIBtn.highlighted = (tabIndex == 5);
-		verPrfUIBtn.highlighted = (tabIndex == 6);
-		verPrpUIBtn.highlighted = (tabIndex == 7);
-		horMilUIBtn.highlighted = (tabIndex == 0);
-		horProUIBtn.highlighted = (tabIndex == 1);
-		horPowUIBtn.highlighted = (tabIndex == 2);
-		horResUIBtn.highlighted = (tabIndex == 3);
-		horDysUIBtn.highlighted = (tabIndex == 4);
-		horAchUIBtn.highlighted = (tabIndex == 5);
-		horPrfUIBtn.highlighted = (tabIndex == 6);
-		horPrpUIBtn.highlighted = (tabIndex == 7);
+		verMilUIBtn.highlighted = (tabIndex == MILESTONE);
+		verProUIBtn.highlighted = (tabIndex == PRODUCTION);
+		verPowUIBtn.highlighted = (tabIndex == POWER);
+		verResUIBtn.highlighted = (tabIndex == RESEARCH);
+		verDysUIBtn.highlighted = (tabIndex == DYSON);
+		verAchUIBtn.highlighted = (tabIndex == ACHIEVEMENT);
+		verPrfUIBtn.highlighted = (tabIndex == PERFORMANCE);
+		verPrpUIBtn.highlighted = (tabIndex == PROPERTY);
+		horMilUIBtn.highlighted = (tabIndex == MILESTONE);
+		horProUIBtn.highlighted = (tabIndex == PRODUCTION);
+		horPowUIBtn.highlighted = (tabIndex == POWER);
+		horResUIBtn.highlighted = (tabIndex == RESEARCH);
+		horDysUIBtn.highlighted = (tabIndex == DYSON);
+		horAchUIBtn.highlighted = (tabIndex == ACHIEVEMENT);
+		horPrfUIBtn.highlighted = (tabIndex == PERFORMANCE);
+		horPrpUIBtn.highlighted = (tabIndex == PROPERTY);
 	}
 
 	public void TabPanelActive()
 	{
-		milestonePanelUI.gameObject.SetActive(tabIndex == 0);
-		productPanel.SetActive(tabIndex == 1);
-		powerPanel.SetActive(tabIndex == 2);
-		researchPanel.SetActive(tabIndex == 3);
-		dysonPanel.SetActive(tabIndex == 4);
-		achievementPanelUI.gameObject.SetActive(tabIndex == 5);
-		performancePanel.SetActive(tabIndex == 6);
-		propertyPanelUI.gameObject.SetActive(tabIndex == 7);
+		milestonePanelUI.gameObject.SetActive(tabIndex == MILESTONE);
+		productPanel.SetActive(tabIndex == PRODUCTION);
+		powerPanel.SetActive(tabIndex == POWER);
+		researchPanel.SetActive(tabIndex == RESEARCH);
+		dysonPanel.SetActive(tabIndex == DYSON);
+		achievementPanelUI.gameObject.SetActive(tabIndex == ACHIEVEMENT);
+		performancePanel.SetActive(tabIndex == PERFORMANCE);
+		propertyPanelUI.gameObject.SetActive(tabIndex == PROPERTY);
 	}
 
 	public void OnFavoriteButtonClick(int _data)
@@ -557,28 +557,28 @@ public class UIStatisticsWindow : ManualBehaviour
 
 	public void FavoriteButtonHighlighted()
 	{
-		favoriteFilter1.highlighted = ((favoriteMask & 1) == 1);
-		favoriteFilter2.highlighted = ((favoriteMask & 2) == 2);
-		favoriteFilter3.highlighted = ((favoriteMask & 4) == 4);
+		favoriteFilter1.highlighted = ((favoriteMask & FAVORITE_1) == FAVORITE_1);
+		favoriteFilter2.highlighted = ((favoriteMask & FAVORITE_2) == FAVORITE_2);
+		favoriteFilter3.highlighted = ((favoriteMask & FAVORITE_3) == FAVORITE_3);
 	}
 
 	public void ValueToSortBox()
 	{
-		if (sortMethod == 0)
+		if (sortMethod == SORT_DEFAULT)
 		{
 			while (productSortBox.Items.Count > 3)
 			{
 				productSortBox.RemoveItem(3);
 			}
 		}
-		else if (sortMethod == 1)
+		else if (sortMethod == SORT_DESC)
 		{
 			while (productSortBox.Items.Count <= 3)
 			{
 				productSortBox.AddItem("Online Descending".Translate());
 			}
 		}
-		else if (sortMethod == 2)
+		else if (sortMethod == SORT_ASC)
 		{
 			while (productSortBox.Items.Count <= 3)
 			{
@@ -610,12 +610,12 @@ public class UIStatisticsWindow : ManualBehaviour
 
 	public void ValueToAstroBox()
 	{
-		astroBox.ItemIndex = ((astroFilter < 0) ? 0 : ((astroFilter == 0) ? GameMain.data.mainPlayer.planetId : astroFilter));
+		astroBox.ItemIndex = ((astroFilter < 0) ? 0 : ((astroFilter == LOCAL_PLANET) ? GameMain.data.mainPlayer.planetId : astroFilter));
 	}
 
 	public void AstroBoxToValue()
 	{
-		if (tabIndex != 0 && astroBox.ItemIndex <= 0)
+		if (tabIndex != MILESTONE && astroBox.ItemIndex <= 0)
 		{
 			astroFilter = astroBox.ItemIndex - 1;
 		}
@@ -685,7 +685,7 @@ public class UIStatisticsWindow : ManualBehaviour
 		statGroupCursor = 0;
 		for (int i = 1; i < gameData.factoryCount; i++)
 		{
-			if ((astroFilter == -1 || i == astroFilter || (astroFilter == 0 && i == GameMain.data.mainPlayer.planetId)) && gameData.factories[i] != null)
+			if ((astroFilter == ALL_GALAXY || i == astroFilter || (astroFilter == LOCAL_PLANET && i == GameMain.data.mainPlayer.planetId)) && gameData.factories[i] != null)
 			{
 				AddStatGroup(i);
 				long factoryIndex = i;
@@ -707,9 +707,9 @@ public class UIStatisticsWindow : ManualBehaviour
 					break;
 				}
 				statGroupCursor++;
-				if (astroFilter != -1 && factoryIndex == GameMain.data.mainPlayer.planetId)
+				if (astroFilter != ALL_GALAXY && factoryIndex == GameMain.data.mainPlayer.planetId)
 				{
-					astroFilter = 0;
+					astroFilter = LOCAL_PLANET;
 				}
 			}
 		}
@@ -719,10 +719,10 @@ public class UIStatisticsWindow : ManualBehaviour
 
 	public void ComputeFirstHalfDetail(int lastCursor, int lvlen, int cur, int[] detail, long[] targetDetail)
 	{
-		long num = targetDetail[0];
+		long total = targetDetail[0];
 		for (int i = 0; i < lvlen - 4 - 1; i++)
 		{
-			num = (targetDetail[i + 1] = num - detail[lvlen - 4 - i - cur - 1]);
+			total = (targetDetail[i + 1] = total - detail[lvlen - 4 - i - cur - 1]);
 		}
 		targetDetail[lvlen - 4] = 0L;
 		targetDetail[lvlen - 3] = 0L;
@@ -730,10 +730,10 @@ public class UIStatisticsWindow : ManualBehaviour
 
 	public void ComputeFirstHalfDetail(int lastCursor, int lvlen, int cur, long[] detail, long[] targetDetail)
 	{
-		long num = targetDetail[0];
+		long total = targetDetail[0];
 		for (int i = 0; i < lvlen - 4 - 1; i++)
 		{
-			num = (targetDetail[i + 1] = num - detail[lvlen - 4 - i - cur - 1]);
+			total = (targetDetail[i + 1] = total - detail[lvlen - 4 - i - cur - 1]);
 		}
 		targetDetail[lvlen - 4] = 0L;
 		targetDetail[lvlen - 3] = 0L;
@@ -741,12 +741,12 @@ public class UIStatisticsWindow : ManualBehaviour
 
 	public void ComputeSecondHalfDetail(int lastCursor, int lvlen, int cur, int[] detail, long[] targetDetail)
 	{
-		long num = 0L;
-		int num2 = 0;
-		while (num2 < lvlen - 4 - cur - 1)
+		long total = 0L;
+		int i = 0;
+		while (i < lvlen - 4 - cur - 1)
 		{
-			num = (targetDetail[num2 + 1] = num + detail[num2]);
-			num2++;
+			total = (targetDetail[i + 1] = total + detail[i]);
+			i++;
 		}
 		targetDetail[lvlen - 4 - cur] = 0L;
 		targetDetail[lvlen - 3 - cur] = 0L;
@@ -754,12 +754,12 @@ public class UIStatisticsWindow : ManualBehaviour
 
 	public void ComputeSecondHalfDetail(int lastCursor, int lvlen, int cur, long[] detail, long[] targetDetail)
 	{
-		long num = 0L;
-		int num2 = 0;
-		while (num2 < lvlen - 4 - cur - 1)
+		long total = 0L;
+		int i = 0;
+		while (i < lvlen - 4 - cur - 1)
 		{
-			num = (targetDetail[num2 + 1] = num + detail[num2]);
-			num2++;
+			total = (targetDetail[i + 1] = total + detail[i]);
+			i++;
 		}
 		targetDetail[lvlen - 4 - cur] = 0L;
 		targetDetail[lvlen - 3 - cur] = 0L;
