@@ -94,26 +94,26 @@ namespace DSP_Battle
 				long peak = this.ComputePeak(this.entryData.detail);
 				GameStatData statData = GameMain.statistics.production.factoryStatPool[GameStatData.followFactoryId % GameMain.statistics.production.factoryStatPool.Length];
 				NetStatData netData = GameMain.statistics.production.factoryStatPool[GameStatData.followFactoryId % GameMain.statistics.production.factoryStatPool.Length].netData;
-				long num = netData[this.entryData.itemId];
-				if (num > peak)
+				long accumulated = netData[this.entryData.itemId];
+				if (accumulated > peak)
 				{
-					num = peak;
+					accumulated = peak;
 				}
 				long[] levelDetailData = statData.consumeRegister.levelDetailData;
-				long num2 = (levelDetailData == null) ? 0L : levelDetailData[this.entryData.itemId];
-				long num3 = num2;
+				long consumed = (levelDetailData == null) ? 0L : levelDetailData[this.entryData.itemId];
+				long cappedConsumed = consumed;
 				int assembleTime = LDB.items.Select(this.entryData.itemId).prefabDesc.assemblerSpeed;
 				GameHistoryData history = GameMain.history;
-				if (num3 > (long)(10000f / (float)assembleTime * (history.solarEnergyLossRate * 0.9f + 0.1f) * (float)history.currentTech.GetTechPropertyConsume(907) * 60f))
+				if (cappedConsumed > (long)(10000f / assembleTime * (history.solarEnergyLossRate * 0.9f + 0.1f) * history.currentTech.GetTechPropertyConsume(907) * 60f))
 				{
-					num3 = (long)(10000f / (float)assembleTime * (history.solarEnergyLossRate * 0.9f + 0.1f) * (float)history.currentTech.GetTechPropertyConsume(907) * 60f);
+					cappedConsumed = (long)(10000f / assembleTime * (history.solarEnergyLossRate * 0.9f + 0.1f) * history.currentTech.GetTechPropertyConsume(907) * 60f);
 				}
 				levelDetailData = statData.productRegister.levelDetailData;
-				long num4 = (levelDetailData == null) ? 0L : levelDetailData[this.entryData.itemId];
-				num4 *= (long)timeLevel;
-				num *= (long)timeLevel;
-				double num5 = 0.0;
-				int num6 = 0;
+				long produced = (levelDetailData == null) ? 0L : levelDetailData[this.entryData.itemId];
+				produced *= timeLevel;
+				accumulated *= timeLevel;
+				double divisor = 0.0;
+				int divisorLevel = 0;
 				if (peak <= 0L)
 				{
 					this.material.SetFloat("_Divisor", 1f);
@@ -129,47 +129,44 @@ namespace DSP_Battle
 						2000.0,
 						6000.0
 					};
-					long val = Math.Max(Math.Max(this.entryData.production, this.entryData.consumption), peak);
+					long highest = Math.Max(Math.Max(this.entryData.production, this.entryData.consumption), peak);
 					if (timeLevel == 5)
 					{
-						num5 = this.lvDivisors[3];
-						num6 = 3;
+						divisor = this.lvDivisors[3];
+						divisorLevel = 3;
 					}
 					else if (timeLevel == 4)
 					{
 						for (int i = 2; i >= 0; i--)
 						{
-							if ((double)val <= this.lvDivisors[i] * 30000.0)
+							if (highest <= this.lvDivisors[i] * 30000.0)
 							{
-								num5 = this.lvDivisors[i + 3];
-								num6 = i + 3;
+								divisor = this.lvDivisors[i + 3];
+								divisorLevel = i + 3;
 								break;
 							}
-							num5 = this.lvDivisors[i];
-							num6 = i;
+							divisor = this.lvDivisors[i];
+							divisorLevel = i;
 						}
 					}
-					this.material.SetFloat("_Divisor", (float)num5);
-					this.ShowInText(num6);
+					this.material.SetFloat("_Divisor", (float)divisor);
+					this.ShowInText(divisorLevel);
 				}
-				double num7 = 60.0 / num5;
-				int num8 = (int)(num4 / 10L);
-				int num9 = (int)(num2 / 10L);
-				this.productText.color = ((num4 == 0L) ? this.zeroColor : this.productColor);
-				this.productText.text = this.ToLevelString((double)num4, num6);
+				this.productText.color = ((produced == 0L) ? this.zeroColor : this.productColor);
+				this.productText.text = this.ToLevelString(produced, divisorLevel);
 				this.productText.SetAllDirty();
 				this.productText.cachedTextGenerator.Invalidate();
-				this.consumeText.color = ((num2 == 0L) ? this.zeroColor : this.consumeColor);
-				this.consumeText.text = this.ToLevelString((double)num2, num6);
+				this.consumeText.color = ((consumed == 0L) ? this.zeroColor : this.consumeColor);
+				this.consumeText.text = this.ToLevelString(consumed, divisorLevel);
 				this.consumeText.SetAllDirty();
 				this.consumeText.cachedTextGenerator.Invalidate();
-				this.accumulatedText.text = StatisticsWindow.ShortenNumber(num);
+				this.accumulatedText.text = StatisticsWindow.ShortenNumber(accumulated);
 				this.accumulatedText.SetAllDirty();
 				this.accumulatedText.cachedTextGenerator.Invalidate();
                 this.peakText.text = "/" + StatisticsWindow.ShortenNumber(peak);
 				this.peakText.SetAllDirty();
 				this.peakText.cachedTextGenerator.Invalidate();
-				double num10 = 0.01;
+				double graphOpacity = 0.01;
 				for (int j = 0; j < 10; j++)
 				{
 					Graphics.DrawMesh(this.productionStatWindow.graphMesh, Vector3.zero, Quaternion.identity, this.productionStatWindow.gridMaterials[j], this.productionStatWindow.uiCamera.cullingMask, this.productionStatWindow.uiCamera, 0, this.productionStatWindow.gridMPB[j], false, false);
@@ -179,13 +176,13 @@ namespace DSP_Battle
 						{
 							this.productBuffer.SetData<long>(this.entryData.detail, 10 * k, 60 * k, 60);
 						}
-						this.material.SetVector("_Params", new Vector4((float)this.entryData.favoriteMask / 4f, 1f, 0f, 0f));
+						this.material.SetVector("_Params", new Vector4(this.entryData.favoriteMask / 4f, 1f, 0f, 0f));
 						Graphics.DrawMesh(this.productionStatWindow.graphMesh, Vector3.zero, Quaternion.identity, this.material, this.productionStatWindow.uiCamera.cullingMask, this.productionStatWindow.uiCamera, 0, null, false, false);
-						num10 = 1.0;
+						graphOpacity = 1.0;
 					}
 				}
 				this.lastTimeLevel = timeLevel;
-				if (num10 > 0.005)
+				if (graphOpacity > 0.005)
 				{
 					try
 					{
@@ -193,24 +190,17 @@ namespace DSP_Battle
 						{
 							return;
 						}
-						RenderTexture temporary = RenderTexture.GetTemporary(1, 60, 0, RenderTextureFormat.ARGB64);
-						RenderTexture targetTexture = this.productionStatWindow.uiCamera.targetTexture;
-						this.productionStatWindow.uiCamera.targetTexture = temporary;
-						RectTransform rectTransform = this.productionStatWindow.rectTransform;
-						rectTransform.pivot = new Vector2(1f, 0f);
-						RectTransform rectTransform2 = rectTransform;
-						Rect rect = this.productionStatWindow.rectTransform.rect;
-						double num11 = (double)rect.yMax;
-						Rect rect2 = this.productionStatWindow.rectTransform.rect;
-						rectTransform2.sizeDelta = new Vector2(0f, (float)(num11 + (double)rect2.height * num5 * 0.02));
+						RenderTexture renderTexture = RenderTexture.GetTemporary(1, 60, 0, RenderTextureFormat.ARGB64);
+						RenderTexture previousTarget = this.productionStatWindow.uiCamera.targetTexture;
+						this.productionStatWindow.uiCamera.targetTexture = renderTexture;
+						RectTransform windowTransform = this.productionStatWindow.rectTransform;
+						windowTransform.pivot = new Vector2(1f, 0f);
+						windowTransform.sizeDelta = new Vector2(0f, (float)(windowTransform.rect.yMax + windowTransform.rect.height * divisor * 0.02));
 						this.productionStatWindow.uiCamera.Render();
-						this.productionStatWindow.uiCamera.targetTexture = targetTexture;
-						rect = this.productionStatWindow.rectTransform.rect;
-						double num12 = (double)rect.yMax;
-						Rect rect3 = this.productionStatWindow.rectTransform.rect;
-						rectTransform.sizeDelta = new Vector2(0f, (float)(num12 + (double)rect3.height * num5 * 0.02));
-						RenderTexture active = RenderTexture.active;
-						RenderTexture.active = temporary;
+						this.productionStatWindow.uiCamera.targetTexture = previousTarget;
+						windowTransform.sizeDelta = new Vector2(0f, (float)(windowTransform.rect.yMax + windowTransform.rect.height * divisor * 0.02));
+						RenderTexture previousActive = RenderTexture.active;
+						RenderTexture.active = renderTexture;
 						if (this.statGraph.texture != null)
 						{
 							UnityEngine.Object.Destroy(this.statGraph.texture);
@@ -224,47 +214,45 @@ namespace DSP_Battle
 						for (int l = 0; l < 59; l++)
 						{
 							Color32 color = pixels[l];
-							  color.a = (byte)Mathf.Min(255, (int)color.a + 255 + (int)(num10 * 255.0));
+							  color.a = (byte)Mathf.Min(255, color.a + 255 + (int)(graphOpacity * 255.0));
 							pixels[l] = color;
 						}
 						((Texture2D)this.statGraph.texture).SetPixels32(pixels);
 						((Texture2D)this.statGraph.texture).Apply();
-						RenderTexture.active = active;
-						RenderTexture.ReleaseTemporary(temporary);
+						RenderTexture.active = previousActive;
+						RenderTexture.ReleaseTemporary(renderTexture);
 					}
 					catch (Exception ex)
 					{
 						Debug.LogError(ex);
 					}
 				}
-				if (num10 < 0.5)
+				if (graphOpacity < 0.5)
 				{
 					this.material.SetFloat("_Divisor", 1E-06f);
 				}
 				this.FavoriteButtonHighlighted();
-				NotificationWindow.NotificationData[] array = this.productionStatWindow.notificationWindow.notificationDatas;
 				int itemId = this.entryData.itemId;
-				NotificationWindow.NotificationData notificationData = array[(itemId == 0) ? (this.productionStatWindow.notificationWindow.notificationDatas.Length - 1) : (itemId - 1)];
-				int num13 = 0;
-				int num14 = 0;
-				string text = "";
+				NotificationWindow.NotificationData notificationData = this.productionStatWindow.notificationWindow.notificationDatas[(itemId == 0) ? (this.productionStatWindow.notificationWindow.notificationDatas.Length - 1) : (itemId - 1)];
+				int alertLevel = 0;
+				int tooltipIndex = 0;
 				string content = "";
 				if (notificationData != null && notificationData.active)
 				{
-					UniverseSimulatorLink.Instance.GetEvalResult(UniverseSimulatorLink.getPrivateInstanceField<GameStatData>(typeof(NotificationUnit), notificationData.triggers[num13], "statData"), itemId, out float score, out LimitedOrInsufficient issue);
+					UniverseSimulatorLink.Instance.GetEvalResult(UniverseSimulatorLink.getPrivateInstanceField<GameStatData>(typeof(NotificationUnit), notificationData.triggers[alertLevel], "statData"), itemId, out float score, out LimitedOrInsufficient issue);
 					if (score < 0f)
 					{
-						num13 = (int)Mathf.Min((float)((int)Math.Log10((double)(-(double)score)) + 3), (float)(notificationData.alertIndicators.Length - 1));
+						alertLevel = (int)Mathf.Min((float)((int)Math.Log10(-(double)score) + 3), (float)(notificationData.alertIndicators.Length - 1));
 					}
 					else
 					{
 						if (score >= 1f)
 						{
-							num13 = 4;
+							alertLevel = 4;
 						}
 						if (score >= 1.05f)
 						{
-							num13 = 5;
+							alertLevel = 5;
 						}
 						score *= 0.6f;
 						score = 1f - 1f / (1f + 10f * score + 90f * score * score + 729f * score * score * score);
@@ -274,7 +262,7 @@ namespace DSP_Battle
 					UniverseSimulatorLink.Insufficient insufficient = issue as UniverseSimulatorLink.Insufficient;
 					if (insufficient != null)
 					{
-						num14 = 2;
+						tooltipIndex = 2;
 						UniverseSimulatorLink.MaxReduction maxReduction = insufficient.MaxReducible();
 						if (maxReduction != null)
 						{
@@ -286,7 +274,7 @@ namespace DSP_Battle
 						UniverseSimulatorLink.Limited limited = issue as UniverseSimulatorLink.Limited;
 						if (limited != null)
 						{
-							num14 = 1;
+							tooltipIndex = 1;
 							UniverseSimulatorLink.MaxReduction maxReduction = limited.MaxReducible();
 							if (maxReduction != null)
 							{
@@ -301,7 +289,7 @@ namespace DSP_Battle
 				}
 				for (int m = 0; m < notificationData.alertIndicators.Length; m++)
 				{
-					if (m == num13)
+					if (m == alertLevel)
 					{
 						notificationData.alertIndicators[m].gameObject.SetActive(true);
 					}
@@ -310,7 +298,7 @@ namespace DSP_Battle
 						notificationData.alertIndicators[m].gameObject.SetActive(false);
 					}
 				}
-				UI.UIUtils.ToolTipText((IToolTipData)notificationData.tooltips[num14], content);
+				UI.UIUtils.ToolTipText((IToolTipData)notificationData.tooltips[tooltipIndex], content);
 			}
 		}
 
@@ -320,18 +308,18 @@ namespace DSP_Battle
 			{
 				return 0L;
 			}
-			long num = 0L;
+			long sum = 0L;
 			for (int i = 1; i < 60; i++)
 			{
-				num += detail[i] * 3L * 360L;
+				sum += detail[i] * 3L * 360L;
 			}
-			long num2 = num / 179L + 1L;
-			long num3 = 0L;
+			long average = sum / 179L + 1L;
+			long highest = 0L;
 			for (int j = 1; j < 60; j++)
 			{
-				num3 = Math.Max((long)(detail[j] * 360.0), num3);
+				highest = Math.Max((long)(detail[j] * 360.0), highest);
 			}
-			return Math.Max(num3, num2);
+			return Math.Max(highest, average);
 		}
 
 		public void ShowInText(int level)
@@ -341,28 +329,28 @@ namespace DSP_Battle
 		public string ToLevelString(double value, int level)
 		{
 			string format;
-			int num;
+			int threshold;
 			if (level < 3)
 			{
 				format = "F1";
-				num = 10;
+				threshold = 10;
 			}
 			else if (level < 5)
 			{
 				format = "F1";
-				num = 600;
+				threshold = 600;
 			}
 			else
 			{
 				format = "F2";
-				num = 60000;
+				threshold = 60000;
 			}
-			if (value >= (double)num)
+			if (value >= threshold)
 			{
-				object arg = "{0:N0}K".Format(Math.Floor(value * 0.001), Array.Empty<object>());
-				return "{0}".Format((2 - level == 0) ? arg : value.ToString(format), Array.Empty<object>());
+				object thousands = "{0:N0}K".Format(Math.Floor(value * 0.001), Array.Empty<object>());
+				return "{0}".Format((2 - level == 0) ? thousands : value.ToString(format), Array.Empty<object>());
 			}
-			if (value >= (double)(num / 10))
+			if (value >= threshold / 10)
 			{
 				return Math.Floor(value).ToString(format);
 			}
@@ -386,19 +374,19 @@ namespace DSP_Battle
 				this.favoriteBtn3.highlighted = false;
 				return;
 			}
-			this.favoriteBtn1.highlighted = ((this.entryData.favoriteMask & 1) == 1);
-			this.favoriteBtn2.highlighted = ((this.entryData.favoriteMask & 2) == 2);
-			this.favoriteBtn3.highlighted = ((this.entryData.favoriteMask & 4) == 4);
+			this.favoriteBtn1.highlighted = ((this.entryData.favoriteMask & UIStatisticsWindow.FAVORITE_1) == UIStatisticsWindow.FAVORITE_1);
+			this.favoriteBtn2.highlighted = ((this.entryData.favoriteMask & UIStatisticsWindow.FAVORITE_2) == UIStatisticsWindow.FAVORITE_2);
+			this.favoriteBtn3.highlighted = ((this.entryData.favoriteMask & UIStatisticsWindow.FAVORITE_3) == UIStatisticsWindow.FAVORITE_3);
 		}
 
 		public void SetTrans()
 		{
 			if (this.rectTransform != null)
 			{
-				int num = this.index % 2;
-				int num2 = this.index / 2 % 2;
-				int num3 = this.index / 4;
-				this.rectTransform.localPosition = new Vector2((float)(1225 * num + 65), (float)(num3 * 305 - num2 * 150));
+				int column = this.index % 2;
+				int row = this.index / 2 % 2;
+				int group = this.index / 4;
+				this.rectTransform.localPosition = new Vector2(1225 * column + 65, group * 305 - row * 150);
 			}
 		}
 		public UIProductEntryData entryData;
