@@ -102,11 +102,11 @@ namespace DSP_Battle
 				long[] levelDetailData = statData.consumeRegister.levelDetailData;
 				long consumed = (levelDetailData == null) ? 0L : levelDetailData[this.entryData.itemId];
 				long cappedConsumed = consumed;
-				int assembleTime = LDB.items.Select(this.entryData.itemId).prefabDesc.assemblerSpeed;
+				int assemblerSpeed = LDB.items.Select(this.entryData.itemId).prefabDesc.assemblerSpeed;
 				GameHistoryData history = GameMain.history;
-				if (cappedConsumed > (long)(10000f / assembleTime * (history.solarEnergyLossRate * 0.9f + 0.1f) * history.currentTech.GetTechPropertyConsume(907) * 60f))
+				if (cappedConsumed > (long)(10000f / assemblerSpeed * (history.solarEnergyLossRate * 0.9f + 0.1f) * history.currentTech.GetTechPropertyConsume(907) * 60f))
 				{
-					cappedConsumed = (long)(10000f / assembleTime * (history.solarEnergyLossRate * 0.9f + 0.1f) * history.currentTech.GetTechPropertyConsume(907) * 60f);
+					cappedConsumed = (long)(10000f / assemblerSpeed * (history.solarEnergyLossRate * 0.9f + 0.1f) * history.currentTech.GetTechPropertyConsume(907) * 60f);
 				}
 				levelDetailData = statData.productRegister.levelDetailData;
 				long produced = (levelDetailData == null) ? 0L : levelDetailData[this.entryData.itemId];
