@@ -42,7 +42,7 @@ public class UIMonitorWindow : ManualBehaviour
 
 	public override void _OnOpen()
 	{
-		this.periodSliderRect.sizeDelta = new Vector2(this.periodSliderRect.sizeDelta.x, 617f);
+		this.periodSliderRect.sizeDelta = new Vector2(this.periodSliderRect.sizeDelta.x, kIncludeSpeakerHeight);
 		base.transform.localScale = new Vector3(1f, 1f, 1f);
 		base.transform.localPosition = new Vector3(base.transform.localPosition.x, 0f, base.transform.localPosition.z);
 		VFPreloader.isStateRefreshed = true;
@@ -75,7 +75,7 @@ public class UIMonitorWindow : ManualBehaviour
 		if (this.speakerPanel != null && !this.event_lock && this.speakerPanel.active)
 		{
 			this.speakerPanel._Close();
-			this.periodSliderRect.sizeDelta = new Vector2(this.periodSliderRect.sizeDelta.x, 472f);
+			this.periodSliderRect.sizeDelta = new Vector2(this.periodSliderRect.sizeDelta.x, kExcludeSpeakerHeight);
 		}
 	}
 
@@ -207,8 +207,8 @@ public class UIMonitorWindow : ManualBehaviour
 	{
 		if (this.monitorAvailable && !this.event_lock)
 		{
-			ref PowerConsumerComponent ptr = ref this.factory.powerSystem.consumerPool[this.factory.entityPool[this.factory.factorySystem.minerPool[this.monitorId].entityId].powerConId];
-			ptr.requiredEnergy = ((this.spawnToggle.isOn && ptr.idleCursor == 0) ? ptr.workEnergyPerTick : 0L);
+			ref PowerConsumerComponent consumer = ref this.factory.powerSystem.consumerPool[this.factory.entityPool[this.factory.factorySystem.minerPool[this.monitorId].entityId].powerConId];
+			consumer.requiredEnergy = ((this.spawnToggle.isOn && consumer.idleCursor == 0) ? consumer.workEnergyPerTick : 0L);
 		}
 	}
 
@@ -220,14 +220,12 @@ public class UIMonitorWindow : ManualBehaviour
 		this.cargoFlowImageText.resizeTextMinSize = 9;
 		if (Localization.language == Language.zhCN)
 		{
-			Vector2 anchoredPosition = this.cargoFlowSliderValueRect.anchoredPosition;
-			this.cargoFlowSliderValueRect.anchoredPosition = new Vector2(-19f + this.cargoFlowSlider.handleRect.anchoredPosition.x, anchoredPosition.y);
+			this.cargoFlowSliderValueRect.anchoredPosition = new Vector2(kSliderZhCNPosX + this.cargoFlowSlider.handleRect.anchoredPosition.x, this.cargoFlowSliderValueRect.anchoredPosition.y);
 			this.passColorBtn.transform.localPosition = new Vector3(117f, this.passColorBtn.transform.localPosition.y, this.passColorBtn.transform.localPosition.z);
 			this.failColorBtn.transform.localPosition = new Vector3(117f, this.failColorBtn.transform.localPosition.y, this.failColorBtn.transform.localPosition.z);
 			return;
 		}
-		Vector2 anchoredPosition2 = this.cargoFlowSliderValueRect.anchoredPosition;
-		this.cargoFlowSliderValueRect.anchoredPosition = new Vector2(-33f + this.cargoFlowSlider.handleRect.anchoredPosition.x, anchoredPosition2.y);
+		this.cargoFlowSliderValueRect.anchoredPosition = new Vector2(kSliderEnUSPosX + this.cargoFlowSlider.handleRect.anchoredPosition.x, this.cargoFlowSliderValueRect.anchoredPosition.y);
 		this.passColorBtn.transform.localPosition = new Vector3(133f, this.passColorBtn.transform.localPosition.y, this.passColorBtn.transform.localPosition.z);
 		this.failColorBtn.transform.localPosition = new Vector3(133f, this.failColorBtn.transform.localPosition.y, this.failColorBtn.transform.localPosition.z);
 	}
