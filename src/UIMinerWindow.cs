@@ -96,20 +96,20 @@ public class UIMinerWindow : ManualBehaviour
 		}
 		this.titleText.text = "微型矿机";
 		this.titleText.color = Color.white;
-		bool flag = this.player.inhandItemId == 2010 && this.factory == GameMain.mainPlayer.factory;
-		this.alarmSwitchButton.button.interactable = ((this.factory.factorySystem.minerAlarmStopFlags[this.minerId] || this.factory.factorySystem.minerNotEnoughVeinsStopFlags[this.minerId]) && (!flag || this.player.inhandItemCount >= 12));
+		bool handHoldsResetItem = this.player.inhandItemId == 2010 && this.factory == GameMain.mainPlayer.factory;
+		this.alarmSwitchButton.button.interactable = ((this.factory.factorySystem.minerAlarmStopFlags[this.minerId] || this.factory.factorySystem.minerNotEnoughVeinsStopFlags[this.minerId]) && (!handHoldsResetItem || this.player.inhandItemCount >= 12));
 		this.alarmSwitchText.text = "重置";
 		this.alarmSwitchText.color = this.idleColor;
-		ref MinerComponent ptr = ref this.factory.factorySystem.minerPool[this.minerId];
+		ref MinerComponent miner = ref this.factory.factorySystem.minerPool[this.minerId];
 		if (this.factory.factorySystem.minerFilters[this.minerId] > 0)
 		{
 			this.productIcon.enabled = true;
-			ItemProto itemProto = LDB.items.Select((int)this.factory.factorySystem.minerFilters[this.minerId]);
+			ItemProto itemProto = LDB.items.Select(this.factory.factorySystem.minerFilters[this.minerId]);
 			if (itemProto != null)
 			{
 				this.productIcon.sprite = itemProto.iconSprite;
 				this.productIcon.color = Color.white;
-				this.productCountText.text = this.factory.InspectStorage((int)((sbyte)ptr.storageIndex));
+				this.productCountText.text = this.factory.InspectStorage((sbyte)miner.storageIndex);
 			}
 			else
 			{
@@ -117,8 +117,7 @@ public class UIMinerWindow : ManualBehaviour
 				this.productIcon.color = new Color(1f, 1f, 1f, 0.36f);
 				this.productCountText.text = "-";
 			}
-			Image image = this.progressCircle;
-			image.fillAmount = 0f;
+			this.progressCircle.fillAmount = 0f;
 		}
 		else
 		{
@@ -139,7 +138,7 @@ public class UIMinerWindow : ManualBehaviour
 	{
 		if (this.factory.factorySystem.minerFilters[this.minerId] > 0)
 		{
-			UIItemTip.popupItemId = (int)this.factory.factorySystem.minerFilters[this.minerId];
+			UIItemTip.popupItemId = this.factory.factorySystem.minerFilters[this.minerId];
 			VFAudio.Create("ui-click-0", null, Vector3.zero, true);
 		}
 	}
@@ -151,12 +150,12 @@ public class UIMinerWindow : ManualBehaviour
 		this.factory.factorySystem.minerPool[this.minerId].QueryGroundVeins();
 		if (this.player.inhandItemId == 2010 && this.factory == GameMain.mainPlayer.factory && this.player.inhandItemCount >= 12)
 		{
-			ref MinerComponent ptr = ref this.factory.factorySystem.minerPool[this.minerId];
-			int num = (int)(this.factory.veinAmounts[(int)ptr.veins[(int)ptr.currentVeinIndex]] / 20000);
+			ref MinerComponent miner = ref this.factory.factorySystem.minerPool[this.minerId];
+			int dropCount = (int)(this.factory.veinAmounts[miner.veins[miner.currentVeinIndex]] / 20000);
 			UIRealtimeTip.Popup("重置矿机完成提示".Translate(), false, 0);
 			this.player.inhandItemCount -= 12;
 			VFAudio.Create("build1", null, Vector3.zero, true, 4, -1, -1L);
-			this.factory.DropItemOnGround(2010, Mathf.Min(10, num), null);
+			this.factory.DropItemOnGround(2010, Mathf.Min(10, dropCount), null);
 		}
 	}
 
