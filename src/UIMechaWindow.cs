@@ -9,8 +9,7 @@ public class UIMechaWindow : ManualBehaviour
 	{
 		get
 		{
-			GameData gameData = GameMain.data;
-			if (((gameData != null) ? gameData.mainPlayer : null) == null)
+			if (GameMain.data?.mainPlayer == null)
 			{
 				return null;
 			}
@@ -72,8 +71,8 @@ public class UIMechaWindow : ManualBehaviour
 		Player mainPlayer = GameMain.mainPlayer;
 		if (mainPlayer != null && this.mecha != null)
 		{
-			int num = this.mecha.reactorStorage.itemId;
-			if (num <= 0)
+			int reactorItemId = this.mecha.reactorStorage.itemId;
+			if (reactorItemId <= 0)
 			{
 				if (!UIItemPicker.isOpened)
 				{
@@ -90,26 +89,20 @@ public class UIMechaWindow : ManualBehaviour
 						return true;
 					});
 				}
-				num = 1003;
+				reactorItemId = 1003;
 			}
-			this.reactorIconSprite.overrideSprite = LDB.items.Select(num).iconSprite;
+			this.reactorIconSprite.overrideSprite = LDB.items.Select(reactorItemId).iconSprite;
 			this.reactorProgress.fillAmount = this.mecha.reactorStorage.itemId > 0 ? ((float)this.mecha.reactorStorage.count / (float)this.mecha.reactorStorage.max) : 0f;
 			this.reactorProgress.color = ((this.mecha.reactorStorage.itemId > 0) ? this.normalTextColor : this.redTextColor);
 			if (this.mecha.reactorStorage.incSign < 0)
 			{
 				this.reactorIconSprite.color = ((VFAudio.controlCounter >= 100) ? new Color(134f / 255f, 130f / 255f, 68f / 255f, 137f / 255f) : Color.white);
-				Image image = this.reactorProgress;
-				bool flag;
-				this.reactorProgress.enabled = (flag = (this.mecha.reactorStorage.itemId > 0));
-				image.enabled = flag;
+				this.reactorProgress.enabled = this.mecha.reactorStorage.itemId > 0;
 				this.reactorProgress.fillOrigin = 0;
 			}
 			else
 			{
-				Image image2 = this.reactorProgress;
-				bool flag;
-				this.reactorProgress.enabled = (flag = (mainPlayer.mecha.historyReactorPowerReservation * 30 > 0.02 && mainPlayer.mecha.historyReactorPowerConsumption * 30 > 0.02));
-				image2.enabled = flag;
+				this.reactorProgress.enabled = mainPlayer.mecha.historyReactorPowerReservation * 30 > 0.02 && mainPlayer.mecha.historyReactorPowerConsumption * 30 > 0.02;
 				if (this.mecha.reactorStorage.incSign > 0)
 				{
 					this.reactorProgress.fillOrigin = 0;
@@ -118,8 +111,8 @@ public class UIMechaWindow : ManualBehaviour
 				else
 				{
 					this.reactorProgress.fillOrigin = 1;
-					float num2 = (float)System.Math.Min(this.mecha.reactorStorage.currentEnergyPercent * 0.25 + (mainPlayer.mecha.isLowEnergy ? 0.15 : (0.3 + 0.1 * (double)mainPlayer.mecha.isLowEnergyAlarmSign)), 1.0);
-					this.reactorIconSprite.color = (mainPlayer.mecha.isLowEnergy ? new Color(num2, num2, num2, 1f) : new Color(0.8f, 0.8f, 0.8f, num2 * 0.5f + 0.5f));
+					float brightness = (float)System.Math.Min(this.mecha.reactorStorage.currentEnergyPercent * 0.25 + (mainPlayer.mecha.isLowEnergy ? 0.15 : (0.3 + 0.1 * mainPlayer.mecha.isLowEnergyAlarmSign)), 1.0);
+					this.reactorIconSprite.color = (mainPlayer.mecha.isLowEnergy ? new Color(brightness, brightness, brightness, 1f) : new Color(0.8f, 0.8f, 0.8f, brightness * 0.5f + 0.5f));
 				}
 			}
 			if (GameMain.spaceSector != null)
@@ -132,10 +125,7 @@ public class UIMechaWindow : ManualBehaviour
 				{
 					this.reactorProgress.fillAmount = 0f;
 				}
-				Image image3 = this.reactorProgress;
-				bool flag;
-				this.reactorProgress.enabled = (flag = (mainPlayer.mecha.triplines > 0));
-				image3.enabled = flag;
+				this.reactorProgress.enabled = mainPlayer.mecha.triplines > 0;
 				this.reactorProgress.fillOrigin = 0;
 			}
 			this.propValue1.text = (LDB.items.Select(mainPlayer.deliveryPackage.itemId).name + " ").Translate();
@@ -166,26 +156,7 @@ public class UIMechaWindow : ManualBehaviour
 			this.warpGrid.OnStorageDataChanged();
 			if (VFInput.windowMoveKeyDown)
 			{
-				Player mainPlayer2 = GameMain.mainPlayer;
-				object obj;
-				if (mainPlayer2 == null)
-				{
-					obj = null;
-				}
-				else
-				{
-					PlayerAction_Inspect playerAction_Inspect = mainPlayer2.controller.actionInspect;
-					if (playerAction_Inspect == null)
-					{
-						obj = null;
-					}
-					else
-					{
-						SelectionLogic selectionLogic = playerAction_Inspect.selectionLogic;
-						obj = ((selectionLogic != null) ? selectionLogic.selection : null);
-					}
-				}
-				if (obj is MechaArmorHint)
+				if (GameMain.mainPlayer?.controller.actionInspect?.selectionLogic?.selection is MechaArmorHint)
 				{
 					this.newFeatureTip.SetActive(false);
 					UIRoot.instance.uiGame.mechaArmorWindow._Open();
@@ -220,13 +191,8 @@ public class UIMechaWindow : ManualBehaviour
 				this.propValue4.color = new Color(1f, 1f, 0.3019608f);
 			}
 		}
-		Text text = this.propValue2;
-		GameHistoryData history = GameMain.history;
-		double obj = (double)this.mecha.walkPowerRate / (double)history.walkPowerRate / (double)GameMain.history.techSpeed;
-		StringBuilder stringBuilder = this.prop2str;
-		object obj2 = "1台推进器在平流层中的推力".Translate();
-		object obj3 = " P=10.4 m/s";
-		text.text = ((double)GameMain.history.walkPowerRate * obj * (double)GameMain.history.techSpeed).ToString("N0") + this.prop2str + obj2 + "\n" + "降落伞降落速度最低".Translate() + obj3 + ": " + (10.4000015258789 * Math.Sqrt(obj)).ToString("#.#") + "m/s";
+		double walkPowerRatio = (double)this.mecha.walkPowerRate / (double)GameMain.history.walkPowerRate / (double)GameMain.history.techSpeed;
+		this.propValue2.text = ((double)GameMain.history.walkPowerRate * walkPowerRatio * (double)GameMain.history.techSpeed).ToString("N0") + this.prop2str + "1台推进器在平流层中的推力".Translate() + "\n" + "降落伞降落速度最低".Translate() + " P=10.4 m/s" + ": " + (10.4000015258789 * Math.Sqrt(walkPowerRatio)).ToString("#.#") + "m/s";
 		this.propValue3.text = this.prop3str.ToString();
 		this.propValue3.color = ((GameMain.history.miningCostRate <= 0.600100004673004) ? new Color(1f, 1f, 0.3019608f, this.propValue3.color.a) : new Color(1f, 1f, 0.3019608f, this.propValue3.color.a * 0.5f));
 		this.propValue4.text = this.prop4str.ToString();
