@@ -28,16 +28,16 @@ public class Player
 	/// </summary>
 	public int TryAddItemToPackage(int itemId, int count, int inc, bool throwTrash)
 	{
-		int num = count;
-		if (package == null || !package.CanStackEx(itemId, ref num, inc) || package.AddItem(itemId, num, inc * num / count, out _, out _, useBan: false))
+		int added = count;
+		if (package == null || !package.CanStackEx(itemId, ref added, inc) || package.AddItem(itemId, added, inc * added / count, out _, out _, useBan: false))
 		{
-			num = 0;
+			added = 0;
 		}
-		if (throwTrash && num < count)
+		if (throwTrash && added < count)
 		{
-			factory.DropItemOnGround(itemId, count - num, null);
+			factory.DropItemOnGround(itemId, count - added, null);
 		}
-		return num;
+		return added;
 	}
 
 	/// <summary>
@@ -45,15 +45,15 @@ public class Player
 	/// </summary>
 	public int TryRemoveItemFromPackage(int itemId, int count)
 	{
-		int num = 0;
-		for (int i = package.size - 1; i >= 0 && num < count; i--)
+		int removed = 0;
+		for (int i = package.size - 1; i >= 0 && removed < count; i--)
 		{
 			if (package.grids[i].itemId == itemId)
 			{
-				num += package.TakeItemFromGrid(i, ref package.grids[i].itemId, count - num, out _);
+				removed += package.TakeItemFromGrid(i, ref package.grids[i].itemId, count - removed, out _);
 			}
 		}
-		return num;
+		return removed;
 	}
 
 	/// <summary>
