@@ -129,23 +129,23 @@ public class UIMechaWindow : ManualBehaviour
 				this.reactorProgress.fillOrigin = 0;
 			}
 			this.propValue1.text = (LDB.items.Select(mainPlayer.deliveryPackage.itemId).name + " ").Translate();
-			long num3 = this.mecha.reactorStorage.count;
+			long fuelCount = this.mecha.reactorStorage.count;
 			this.totalFuelStr.Clear();
-			if (num3 > 999999L)
+			if (fuelCount > 999999L)
 			{
-				int num4 = Mathf.Min(((this.mecha.reactorStorage.capacity - 600000) / 480000 + 1) * 4 - 2, 30);
-				this.totalFuelStr.Append(Utils.TinyMoneyFormat(num3)).Append(" +").Append(num4).Append(" ").Append("min".Translate());
+				int extraMinutes = Mathf.Min(((this.mecha.reactorStorage.capacity - 600000) / 480000 + 1) * 4 - 2, 30);
+				this.totalFuelStr.Append(Utils.TinyMoneyFormat(fuelCount)).Append(" +").Append(extraMinutes).Append(" ").Append("min".Translate());
 			}
 			else
 			{
-				this.totalFuelStr.Append(num3).Append("/").Append(this.mecha.reactorStorage.max);
-				if (num3 > 0L)
+				this.totalFuelStr.Append(fuelCount).Append("/").Append(this.mecha.reactorStorage.max);
+				if (fuelCount > 0L)
 				{
-					this.totalFuelStr.Append(" ").Append((num3 * this.mecha.reactorEnergyPerUnit / (this.mecha.baseEnergyPowerRequirement + (this.mecha.currentReactorPowerUsageDegree > 0.0 ? ((long)Utils.PowerConsumeS2RateT(this.mecha.reactorEnergyPowerRequirement, (float)this.mecha.currentReactorPowerUsageDegree)) : 0L))).ToString("F0")).Append("sec".Translate());
+					this.totalFuelStr.Append(" ").Append((fuelCount * this.mecha.reactorEnergyPerUnit / (this.mecha.baseEnergyPowerRequirement + (this.mecha.currentReactorPowerUsageDegree > 0.0 ? ((long)Utils.PowerConsumeS2RateT(this.mecha.reactorEnergyPowerRequirement, (float)this.mecha.currentReactorPowerUsageDegree)) : 0L))).ToString("F0")).Append("sec".Translate());
 				}
 			}
 			this.totalFuelText.text = this.totalFuelStr.ToString();
-			this.totalFuelText.color = ((num3 > 0L) ? this.normalTextColor : this.redTextColor);
+			this.totalFuelText.color = ((fuelCount > 0L) ? this.normalTextColor : this.redTextColor);
 			this.fuelGrid.storage = this.mecha.fuelStorage;
 			this.warpGrid.storage = this.mecha.warpStorage;
 			this.fuelGrid.serviceType = EStorageServiceType.Advanced;
