@@ -140,7 +140,7 @@ using UnityEngine.UI;
                 return;
             }
             ref PowerGeneratorComponent powerGeneratorComponent = ref this.powerSystem.genPool[this.generatorId];
-			int num = this.split_inc(ref _itemCount, ref _itemInc, _itemInc);
+			int inc = this.split_inc(ref _itemCount, ref _itemInc, _itemInc);
 			if (_itemCount > 0)
 			{
 				powerGeneratorComponent.SetEmptyFuel(_itemId, _itemCount, _itemInc);
@@ -148,16 +148,16 @@ using UnityEngine.UI;
 			}
 			if (this.player.inhandItemId == _itemId && this.player.inhandItemCount > 0)
 			{
-				int num2 = 0;
-				int num3 = 0;
-				int num4 = _itemCount;
-				powerGeneratorComponent.ThrowInFuel(_itemId, num4, out num2, out num3);
-				int num5 = _itemCount - num4 - num2;
-				if (num5 > 0)
+				int leftCount = 0;
+				int usedInc = 0;
+				int throwCount = _itemCount;
+				powerGeneratorComponent.ThrowInFuel(_itemId, throwCount, out leftCount, out usedInc);
+				int takenCount = _itemCount - throwCount - leftCount;
+				if (takenCount > 0)
 				{
-					this.player.SetHandItemCount(this.player.inhandItemCount - num5);
+					this.player.SetHandItemCount(this.player.inhandItemCount - takenCount);
 				}
-                this.player.SetHandItemInc(this.player.inhandItemInc - num3);
+                this.player.SetHandItemInc(this.player.inhandItemInc - usedInc);
 			}
 		}
 
@@ -180,15 +180,15 @@ using UnityEngine.UI;
 			{
 				return 0;
 			}
-			int num = n / m;
-			int num2 = n % m;
+			int quotient = n / m;
+			int remainder = n % m;
 			if (p <= 0)
 			{
-				n = num;
+				n = quotient;
 				return 0;
 			}
-			n = num * m + num2 % p;
-			return num2 / p;
+			n = quotient * m + remainder % p;
+			return remainder / p;
 		}
 		[SerializeField]
 		public UIPowerNetworkDesc powerNetworkDesc;
