@@ -55,8 +55,7 @@ using UnityEngine.UI;
 			PowerNetwork powerNetwork = this.powerNetwork;
 			if (powerNetwork != null)
 			{
-				ref PowerGenerationStat ptr = ref powerNetwork.candidateStat;
-				if (ptr.delta <= 0L)
+				if (powerNetwork.candidateStat.delta <= 0L)
 				{
 					this.labelText4.text = "发电机".Translate();
 				}
@@ -64,22 +63,22 @@ using UnityEngine.UI;
 				{
 					this.labelText4.text = "蓄电器".Translate();
 				}
-				ref PowerGenerationStat ptr2 = ref powerNetwork.statistics;
-				float num2 = (ptr2.max < 1L) ? 0f : ((float)((double)ptr2.production / (ptr2.max * 2.0)));
-				float num3 = (ptr2.max < 1L) ? 0f : ((float)((double)ptr2.consumption / (ptr2.max * 2.0)));
-				float num4 = (ptr2.max < 1L) ? 0f : ((float)((double)ptr2.outputProduction / (ptr2.max * 2.0)));
-				float num5 = (ptr2.max < 1L) ? 0f : ((float)((double)ptr2.received / (ptr2.max * 2.0)));
-				this.genCircle.color = ((num2 > 0.999f) ? this.powerColor2 : this.powerColor0);
+				ref PowerGenerationStat stat = ref powerNetwork.statistics;
+				float productionRatio = (stat.max < 1L) ? 0f : ((float)(stat.production / (stat.max * 2.0)));
+				float consumptionRatio = (stat.max < 1L) ? 0f : ((float)(stat.consumption / (stat.max * 2.0)));
+				float outputRatio = (stat.max < 1L) ? 0f : ((float)(stat.outputProduction / (stat.max * 2.0)));
+				float receivedRatio = (stat.max < 1L) ? 0f : ((float)(stat.received / (stat.max * 2.0)));
+				this.genCircle.color = ((productionRatio > 0.999f) ? this.powerColor2 : this.powerColor0);
 				this.genCircle.fillOrigin = 0;
-				this.genCircle.fillAmount = num2;
-				this.consCircle.color = ((num3 > 0.999f) ? this.powerColor2 : this.powerColor1);
+				this.genCircle.fillAmount = productionRatio;
+				this.consCircle.color = ((consumptionRatio > 0.999f) ? this.powerColor2 : this.powerColor1);
 				this.consCircle.fillOrigin = 0;
-				this.consCircle.fillAmount = num3;
-				this.outCircle.color = ((Mathf.Abs(num4 - num3) < 0.001f) ? this.powerColor2 : this.powerColor0);
+				this.consCircle.fillAmount = consumptionRatio;
+				this.outCircle.color = ((Mathf.Abs(outputRatio - consumptionRatio) < 0.001f) ? this.powerColor2 : this.powerColor0);
 				this.outCircle.fillOrigin = 0;
-				this.outCircle.fillAmount = num4;
+				this.outCircle.fillAmount = outputRatio;
 				this.inCircle.fillOrigin = 1;
-				this.inCircle.fillAmount = num5;
+				this.inCircle.fillAmount = receivedRatio;
 			}
 		}
 		[SerializeField]
