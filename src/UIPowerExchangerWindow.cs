@@ -20,58 +20,48 @@ using UnityEngine.UI;
 		{
 			this.sb1 = new StringBuilder();
 			this.sb2 = new StringBuilder();
-			UIButton obj = this.emptyUIButton;
-			if (obj != null)
+			if (this.emptyUIButton != null)
 			{
-				obj.OnButtonClick += this.OnEmptyOrFullUIButtonClick;
+				this.emptyUIButton.OnButtonClick += this.OnEmptyOrFullUIButtonClick;
 			}
-			UIButton obj2 = this.fullUIButton;
-			if (obj2 != null)
+			if (this.fullUIButton != null)
 			{
-				obj2.OnButtonClick += this.OnEmptyOrFullUIButtonClick;
+				this.fullUIButton.OnButtonClick += this.OnEmptyOrFullUIButtonClick;
 			}
-			UIButton obj3 = this.exchangerMode1UIButton;
-			if (obj3 != null)
+			if (this.exchangerMode1UIButton != null)
 			{
-				obj3.OnButtonClick += this.OnModeButtonClick;
+				this.exchangerMode1UIButton.OnButtonClick += this.OnModeButtonClick;
 			}
-			UIButton obj4 = this.exchangerMode2UIButton;
-			if (obj4 != null)
+			if (this.exchangerMode2UIButton != null)
 			{
-				obj4.OnButtonClick += this.OnModeButtonClick;
+				this.exchangerMode2UIButton.OnButtonClick += this.OnModeButtonClick;
 			}
-			UIButton obj5 = this.exchangerMode3UIButton;
-			if (obj5 != null)
+			if (this.exchangerMode3UIButton != null)
 			{
-				obj5.OnButtonClick += this.OnModeButtonClick;
+				this.exchangerMode3UIButton.OnButtonClick += this.OnModeButtonClick;
 			}
 		}
 		public override void _OnDestroy()
 		{
-			UIButton obj = this.emptyUIButton;
-			if (obj != null)
+			if (this.emptyUIButton != null)
 			{
-				obj.OnButtonClick -= this.OnEmptyOrFullUIButtonClick;
+				this.emptyUIButton.OnButtonClick -= this.OnEmptyOrFullUIButtonClick;
 			}
-			UIButton obj2 = this.fullUIButton;
-			if (obj2 != null)
+			if (this.fullUIButton != null)
 			{
-				obj2.OnButtonClick -= this.OnEmptyOrFullUIButtonClick;
+				this.fullUIButton.OnButtonClick -= this.OnEmptyOrFullUIButtonClick;
 			}
-			UIButton obj3 = this.exchangerMode1UIButton;
-			if (obj3 != null)
+			if (this.exchangerMode1UIButton != null)
 			{
-				obj3.OnButtonClick -= this.OnModeButtonClick;
+				this.exchangerMode1UIButton.OnButtonClick -= this.OnModeButtonClick;
 			}
-			UIButton obj4 = this.exchangerMode2UIButton;
-			if (obj4 != null)
+			if (this.exchangerMode2UIButton != null)
 			{
-				obj4.OnButtonClick -= this.OnModeButtonClick;
+				this.exchangerMode2UIButton.OnButtonClick -= this.OnModeButtonClick;
 			}
-			UIButton obj5 = this.exchangerMode3UIButton;
-			if (obj5 != null)
+			if (this.exchangerMode3UIButton != null)
 			{
-				obj5.OnButtonClick -= this.OnModeButtonClick;
+				this.exchangerMode3UIButton.OnButtonClick -= this.OnModeButtonClick;
 			}
 			this.powerNetworkDesc = null;
 			this.exchangerMode1UIButton = null;
@@ -144,15 +134,15 @@ using UnityEngine.UI;
 			{
 				return 0;
 			}
-			int num = n / m;
-			int num2 = n % m;
+			int quotient = n / m;
+			int remainder = n % m;
 			if (p <= 0)
 			{
-				n = num;
+				n = quotient;
 				return 0;
 			}
-			n = num * m + num2 % p;
-			return num2 / p;
+			n = quotient * m + remainder % p;
+			return remainder / p;
 		}
 		[SerializeField]
 		public UIPowerNetworkDesc powerNetworkDesc;
