@@ -75,7 +75,7 @@ public class UILoadGameWindow : ManualBehaviour
 	{
 		get
 		{
-			return (int)DSPGame.gameInstanceRawData.propertyEx0 == 1;
+			return DSPGame.gameInstanceRawData.propertyEx0 == 1;
 		}
 	}
 
@@ -194,12 +194,12 @@ public class UILoadGameWindow : ManualBehaviour
 		}
 		int displayWidth = Screen.width;
 		int displayHeight = Screen.height;
-		Vector3 vector;
-		vector.x = parent.localScale.x * 1072f / displayWidth;
-		vector.y = parent.localScale.y * 600f / displayHeight;
-		vector.z = 1f;
-		this.scrollViewportRect.localScale = vector;
-		this.scrollVbarRect.localScale = vector;
+		Vector3 scale;
+		scale.x = parent.localScale.x * 1072f / displayWidth;
+		scale.y = parent.localScale.y * 600f / displayHeight;
+		scale.z = 1f;
+		this.scrollViewportRect.localScale = scale;
+		this.scrollVbarRect.localScale = scale;
 		this.propertyPosY = Mathf.Lerp(this.propertyPosY, this.targetPropertyPosY, 0.4f * Time.deltaTime * 60f);
 	}
 
@@ -214,50 +214,50 @@ public class UILoadGameWindow : ManualBehaviour
 				{
 					continue;
 				}
-				UIGameSaveEntry uigameSaveEntry = this.CreateEntry(this.entries.Count, 0, gameDesc.name);
-				uigameSaveEntry.planetName.text = gameDesc.rawData.planetConfig.displayName;
-				uigameSaveEntry.sectorCounter.set(gameDesc.rawData.factoryCount);
-				uigameSaveEntry.rect.localPosition = new Vector3(5f, (0 - 120) * (this.entries.Count - 1) - 5, 0f);
+				UIGameSaveEntry entry = this.CreateEntry(this.entries.Count, 0, gameDesc.name);
+				entry.planetName.text = gameDesc.rawData.planetConfig.displayName;
+				entry.sectorCounter.set(gameDesc.rawData.factoryCount);
+				entry.rect.localPosition = new Vector3(5f, -120 * (this.entries.Count - 1) - 5, 0f);
 				if (string.IsNullOrEmpty(gameDesc.rawData.dysonSpherePlanetName) || gameDesc.rawData.dysonSpherePlanetName == gameDesc.rawData.planetConfig.displayName)
 				{
-					uigameSaveEntry.rect.sizeDelta = new Vector2(540f, 90f);
-					uigameSaveEntry.planetName.rectTransform.localPosition = new Vector3(uigameSaveEntry.planetName.rectTransform.localPosition.x, -17f, uigameSaveEntry.planetName.rectTransform.localPosition.z);
-					uigameSaveEntry.sectorCounter.transform.parent.localPosition = new Vector3(uigameSaveEntry.sectorCounter.transform.parent.localPosition.x, -11f, uigameSaveEntry.sectorCounter.transform.parent.localPosition.z);
-					uigameSaveEntry.time.rectTransform.localPosition = new Vector3(uigameSaveEntry.time.rectTransform.localPosition.x, -65f, uigameSaveEntry.time.rectTransform.localPosition.z);
-					uigameSaveEntry.gameTickString.rectTransform.localPosition = new Vector3(uigameSaveEntry.gameTickString.rectTransform.localPosition.x, -65f, uigameSaveEntry.gameTickString.rectTransform.localPosition.z);
+					entry.rect.sizeDelta = new Vector2(540f, 90f);
+					entry.planetName.rectTransform.localPosition = new Vector3(entry.planetName.rectTransform.localPosition.x, -17f, entry.planetName.rectTransform.localPosition.z);
+					entry.sectorCounter.transform.parent.localPosition = new Vector3(entry.sectorCounter.transform.parent.localPosition.x, -11f, entry.sectorCounter.transform.parent.localPosition.z);
+					entry.time.rectTransform.localPosition = new Vector3(entry.time.rectTransform.localPosition.x, -65f, entry.time.rectTransform.localPosition.z);
+					entry.gameTickString.rectTransform.localPosition = new Vector3(entry.gameTickString.rectTransform.localPosition.x, -65f, entry.gameTickString.rectTransform.localPosition.z);
 				}
 				else
 				{
-					uigameSaveEntry.planetName.rectTransform.sizeDelta = new Vector2(200f, 40f);
-					uigameSaveEntry.planetName.resizeTextMaxSize = 16;
-					uigameSaveEntry.rect.sizeDelta = new Vector2(540f, 120f);
-					uigameSaveEntry.planetName.rectTransform.localPosition = new Vector3(uigameSaveEntry.planetName.rectTransform.localPosition.x, -23.8f, uigameSaveEntry.planetName.rectTransform.localPosition.z);
-					uigameSaveEntry.sectorCounter.transform.parent.localPosition = new Vector3(uigameSaveEntry.sectorCounter.transform.parent.localPosition.x, -48f, uigameSaveEntry.sectorCounter.transform.parent.localPosition.z);
-					uigameSaveEntry.time.rectTransform.localPosition = new Vector3(uigameSaveEntry.time.rectTransform.localPosition.x, -64f, uigameSaveEntry.time.rectTransform.localPosition.z);
-					uigameSaveEntry.gameTickString.rectTransform.localPosition = new Vector3(uigameSaveEntry.gameTickString.rectTransform.localPosition.x, -64f, uigameSaveEntry.gameTickString.rectTransform.localPosition.z);
+					entry.planetName.rectTransform.sizeDelta = new Vector2(200f, 40f);
+					entry.planetName.resizeTextMaxSize = 16;
+					entry.rect.sizeDelta = new Vector2(540f, 120f);
+					entry.planetName.rectTransform.localPosition = new Vector3(entry.planetName.rectTransform.localPosition.x, -23.8f, entry.planetName.rectTransform.localPosition.z);
+					entry.sectorCounter.transform.parent.localPosition = new Vector3(entry.sectorCounter.transform.parent.localPosition.x, -48f, entry.sectorCounter.transform.parent.localPosition.z);
+					entry.time.rectTransform.localPosition = new Vector3(entry.time.rectTransform.localPosition.x, -64f, entry.time.rectTransform.localPosition.z);
+					entry.gameTickString.rectTransform.localPosition = new Vector3(entry.gameTickString.rectTransform.localPosition.x, -64f, entry.gameTickString.rectTransform.localPosition.z);
 				}
-				uigameSaveEntry.time.set((long)gameDesc.rawData.gameTick);
-				uigameSaveEntry.gameTickString.set((long)gameDesc.rawData.gameTick);
+				entry.time.set(gameDesc.rawData.gameTick);
+				entry.gameTickString.set(gameDesc.rawData.gameTick);
 			}
 		}
-		this.scrollContentRect.sizeDelta = new Vector2(this.scrollContentRect.sizeDelta.x, (float)(122 * this.entries.Count));
-		this.propertyContentRect.sizeDelta = new Vector2(this.propertyContentRect.sizeDelta.x, (float)(330 + Mathf.Max(12, (this.entries.Count - 2) * 120)));
+		this.scrollContentRect.sizeDelta = new Vector2(this.scrollContentRect.sizeDelta.x, 122 * this.entries.Count);
+		this.propertyContentRect.sizeDelta = new Vector2(this.propertyContentRect.sizeDelta.x, 330 + Mathf.Max(12, (this.entries.Count - 2) * 120));
 	}
 
 	public UIGameSaveEntry CreateEntry(int index, int displayIndex, string filename)
 	{
-		UIGameSaveEntry uigameSaveEntry = UnityEngine.Object.Instantiate<UIGameSaveEntry>(this.entryPrefab, this.scrollContentRect.transform);
-		uigameSaveEntry._Create();
-		uigameSaveEntry.displayIndex = displayIndex;
-		uigameSaveEntry.file = filename;
-		uigameSaveEntry.selectOnMouseDown = true;
-		uigameSaveEntry.uiCameraOverride = this.uiCamera;
-		this.entries.Add(uigameSaveEntry);
-		uigameSaveEntry.onPointerDown += (pdata) =>
+		UIGameSaveEntry entry = UnityEngine.Object.Instantiate<UIGameSaveEntry>(this.entryPrefab, this.scrollContentRect.transform);
+		entry._Create();
+		entry.displayIndex = displayIndex;
+		entry.file = filename;
+		entry.selectOnMouseDown = true;
+		entry.uiCameraOverride = this.uiCamera;
+		this.entries.Add(entry);
+		entry.onPointerDown += (pdata) =>
 		{
-			this.selected = uigameSaveEntry;
+			this.selected = entry;
 		};
-		return uigameSaveEntry;
+		return entry;
 	}
 
 	public void ClearList()
@@ -268,9 +268,9 @@ public class UILoadGameWindow : ManualBehaviour
 		}
 		for (int i = this.entries.Count - 1; i >= 0; i--)
 		{
-			UIGameSaveEntry uigameSaveEntry = this.entries[i];
-			uigameSaveEntry._Destroy();
-			UnityEngine.Object.Destroy(uigameSaveEntry.gameObject);
+			UIGameSaveEntry entry = this.entries[i];
+			entry._Destroy();
+			UnityEngine.Object.Destroy(entry.gameObject);
 			this.entries.RemoveAt(i);
 		}
 		this.selected = null;
@@ -340,9 +340,9 @@ public class UILoadGameWindow : ManualBehaviour
 	{
 		for (int i = 0; i < this.entries.Count; i++)
 		{
-			bool flag = this.selected == this.entries[i];
-			this.entries[i].toggleIcon.toggle.SetIsOnWithoutNotify(flag);
-			if (flag)
+			bool isSelected = this.selected == this.entries[i];
+			this.entries[i].toggleIcon.toggle.SetIsOnWithoutNotify(isSelected);
+			if (isSelected)
 			{
 				this.entries[i].rect.position = this.scrollViewportRect.GetChild(0).position;
 				this.entries[i].rect.SetSiblingIndex(1);
