@@ -92,18 +92,18 @@ public struct PowerGeneratorComponent
 	}
 
 	/// <summary>
-	/// Adds count of the fuel when the generator burns it and holds no other; a is the count not
-	/// taken, b the inc points used (none: the items come without inc).
+	/// Adds count of the fuel when the generator burns it and holds no other; leftCount is the
+	/// count not taken, usedInc the inc points used (none: the items come without inc).
 	/// </summary>
-	public void ThrowInFuel(int itemId, int count, out int a, out int b)
+	public void ThrowInFuel(int itemId, int count, out int leftCount, out int usedInc)
 	{
-		a = count;
-		b = 0;
+		leftCount = count;
+		usedInc = 0;
 		if (count > 0 && (this.fuelCount == 0 || this.fuelId == itemId) && (this.fuelMask & ItemProto.fuelMask[itemId]) != 0)
 		{
 			this.fuelId = (short)itemId;
 			this.fuelCount += (short)count;
-			a = 0;
+			leftCount = 0;
 		}
 	}
 }

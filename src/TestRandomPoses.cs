@@ -1,10 +1,11 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 public class TestRandomPoses : MonoBehaviour
 {
-	public global::System.Collections.Generic.List<VectorLF3> points;
+	public List<VectorLF3> points;
 
-	public global::System.Collections.Generic.List<VectorLF3> drunk;
+	public List<VectorLF3> drunk;
 
 	public int targetCnt;
 
@@ -32,7 +33,7 @@ public class TestRandomPoses : MonoBehaviour
 	{
 	}
 
-	public bool CheckCollision(global::System.Collections.Generic.List<VectorLF3> pts, VectorLF3 pt, double min_dist)
+	public bool CheckCollision(List<VectorLF3> pts, VectorLF3 pt, double min_dist)
 	{
 		return default(bool);
 	}
