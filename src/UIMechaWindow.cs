@@ -192,7 +192,7 @@ public class UIMechaWindow : ManualBehaviour
 			}
 		}
 		double walkPowerRatio = (double)this.mecha.walkPowerRate / (double)GameMain.history.walkPowerRate / (double)GameMain.history.techSpeed;
-		this.propValue2.text = ((double)GameMain.history.walkPowerRate * walkPowerRatio * (double)GameMain.history.techSpeed).ToString("N0") + this.prop2str + "1台推进器在平流层中的推力".Translate() + "\n" + "降落伞降落速度最低".Translate() + " P=10.4 m/s" + ": " + (10.4000015258789 * Math.Sqrt(walkPowerRatio)).ToString("#.#") + "m/s";
+		this.propValue2.text = (GameMain.history.walkPowerRate * walkPowerRatio * GameMain.history.techSpeed).ToString("N0") + this.prop2str + "1台推进器在平流层中的推力".Translate() + "\n" + "降落伞降落速度最低".Translate() + " P=10.4 m/s" + ": " + (10.4000015258789 * Math.Sqrt(walkPowerRatio)).ToString("#.#") + "m/s";
 		this.propValue3.text = this.prop3str.ToString();
 		this.propValue3.color = ((GameMain.history.miningCostRate <= 0.600100004673004) ? new Color(1f, 1f, 0.3019608f, this.propValue3.color.a) : new Color(1f, 1f, 0.3019608f, this.propValue3.color.a * 0.5f));
 		this.propValue4.text = this.prop4str.ToString();
